@@ -7,6 +7,11 @@ using PowerRenamer.UI;
 
 namespace PowerRenamer
 {
+	/// <summary>
+	/// What the attribute changes apply to, in the order of the Apply-to combo's items.
+	/// </summary>
+	public enum Mode { Folders, Files, FoldersAndFiles }
+
 	public class FolderAttributesForm : System.Windows.Forms.Form
 	{
 		/// <summary>
@@ -593,7 +598,7 @@ namespace PowerRenamer
 			// one item selected.
 			FilesListViewItem lvi = (FilesListViewItem)listView.SelectedItems[0];
 			// Only folders are opened. Activating a file does nothing.
-			if(lvi.ItemType == ItemType.Folder)
+			if(lvi.ItemType == ItemTypes.Folder)
 				comboBox.NavigateTo(lvi.FullPath);
 		}
 

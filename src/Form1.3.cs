@@ -3,13 +3,59 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Timers;
+using Microsoft.Win32;
 using PowerRenamer.UI;
+using Shell32;
 
 namespace PowerRenamer
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{	
 		#region Constructor/destructor
+		/// <summary>
+		/// args[0], when given, is the folder to open at start, or "-tagger" to open the MP3 Tagger.
+		/// </summary>
+		public Form1(string[] args)
+		{
+			InitializeComponent();
+			shell = new Shell();
+			startupFolder = args.Length > 0 ? args[0] : "";
+			xRes = Screen.PrimaryScreen.Bounds.Width;
+			yRes = Screen.PrimaryScreen.Bounds.Height;
+			highlightColor = Color.FromArgb(255, 255, 210);
+			nameChangedColor = Color.FromArgb(200, 240, 200);
+			attribsChangedColor = Color.FromArgb(210, 225, 255);
+			extensionChangedColor = Color.FromArgb(255, 225, 180);
+			errorColor = Color.Salmon;
+			moveFiles = true;
+
+			// Read back what Form1_Closing saved; a missing value keeps the designer's layout.
+			RegistryKey pr = Registry.CurrentUser.OpenSubKey(@"Software\PowerRenamer\");
+			if (pr != null && pr.GetValue("Width") != null)
+			{
+				StartPosition = FormStartPosition.Manual;
+				Bounds = new Rectangle((int)pr.GetValue("Left"), (int)pr.GetValue("Top"), (int)pr.GetValue("Width"), (int)pr.GetValue("Height"));
+				FormWindowState state = (FormWindowState)(int)pr.GetValue("WindowState", 0);
+				if (state != FormWindowState.Minimized) WindowState = state;
+				panelLeft.Width = (int)pr.GetValue("LeftPanel", panelLeft.Width);
+				panelCenter.Width = (int)pr.GetValue("CenterPanel", panelCenter.Width);
+				filesName.Width = (int)pr.GetValue("colName", filesName.Width);
+				filesSize.Width = (int)pr.GetValue("colSize", filesSize.Width);
+				filesType.Width = (int)pr.GetValue("colType", filesType.Width);
+				filesCreated.Width = (int)pr.GetValue("colCreated", filesCreated.Width);
+				filesModified.Width = (int)pr.GetValue("colModified", filesModified.Width);
+				filesAccessed.Width = (int)pr.GetValue("colAccessed", filesAccessed.Width);
+				filesAttribs.Width = (int)pr.GetValue("colAttribs", filesAttribs.Width);
+				filesNewName.Width = (int)pr.GetValue("colPreview", filesNewName.Width);
+			}
+			dimensions = new Rectangle(Location, Size);
+			windowState = WindowState;
+			showWizardOnStartup = Convert.ToBoolean(pr == null ? true : pr.GetValue("ShowWizardOnStartup", true));
+			protectedMode = Convert.ToBoolean(pr == null ? true : pr.GetValue("ProtectSystemFiles", true));
+			showTips = Convert.ToBoolean(pr == null ? true : pr.GetValue("ShowTips", true));
+			if (showWizardOnStartup) wizardTimer.Enabled = true;
+		}
+
 		[STAThread]
 		static void Main(string[] args)
 		{		

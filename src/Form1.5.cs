@@ -1,10 +1,6 @@
 using System;
 using System.Windows.Forms;
-using PhotoHandling;
-using PowerRenamer.API;
 using PowerRenamer.UI;
-using PowerRenamer.Common;
-using PowerRenamer.Engine;
 using System.Management;
 	
 namespace PowerRenamer

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Resources;
 
 using Shell32;
-using PowerTagger;
 using PowerRenamer.UI;
-using PowerRenamer.Utils;
 
 
 namespace PowerRenamer
@@ -66,6 +64,7 @@ namespace PowerRenamer
         private FormWindowState windowState;
 
         // Settings for the Undo list
+        private const int MAX_FILE_COUNT = 1000;            // Undo slots until the first rename sizes them
         private int     undoCount;                          // How many records in the Undo list
         /// <summary>
         /// Path of the file the Undo list is written out to.

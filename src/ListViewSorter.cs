@@ -7,6 +7,11 @@ using System.Windows.Forms;
 namespace PowerRenamer
 {
 	/// <summary>
+	/// How a column's text is compared when the list is sorted by it.
+	/// </summary>
+	public enum ListViewCompareType { None, String, Integer, Float, Date, FileSize }
+
+	/// <summary>
 	/// Sorts list view items over one or more columns, ordered by each column's sortIndex.
 	/// </summary>
 	public class ListViewSorter : IComparer

@@ -86,5 +86,16 @@ namespace PowerRenamer
 
 			return Color.FromArgb(255, (int)nrb, (int)ngb, (int)nbb);
 		}
+
+		/// <summary>
+		/// Outline of the rectangle from (x1, y1) to (x2, y2) with each corner cut by one pixel,
+		/// for FillPolygon and DrawPolygon.
+		/// </summary>
+		public static Point[] CreateRoundedButton(int x1, int y1, int x2, int y2)
+		{
+			return new Point[] {
+				new Point(x1 + 1, y1), new Point(x2 - 1, y1), new Point(x2, y1 + 1), new Point(x2, y2 - 1),
+				new Point(x2 - 1, y2), new Point(x1 + 1, y2), new Point(x1, y2 - 1), new Point(x1, y1 + 1) };
+		}
 	}
 }

@@ -4,6 +4,8 @@ namespace PowerRenamer.Objects
 using System.IO;
 using System.Windows.Forms;
 
+internal enum FileFolderItemTypes { File, Folder }
+
 /// <summary>
 /// List item that records whether it stands for a file or a folder and keeps the matching FileInfo
 /// or DirectoryInfo.

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 
 namespace PowerRenamer.UI
 {
+	public enum ItemTypes { Folder, File }
+
 	/// <summary>
 	/// List row carrying the item kind, name, byte count and full path beside its display text.
 	/// </summary>
