@@ -403,7 +403,7 @@ namespace PowerRenamer
 			this.menuPreviewChanges.OwnerDraw = true;
 			this.menuPreviewChanges.ShortcutText = "";
 			this.menuPreviewChanges.Text = "&Preview Changes";
-			this.menuPreviewChanges.Click += new System.EventHandler(this.PreviewFileNames);
+			this.menuPreviewChanges.Click += new System.EventHandler(this.GeneratePreview);
 			// 
 			// menuTweakFiles
 			// 

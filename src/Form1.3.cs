@@ -484,7 +484,7 @@ namespace PowerRenamer
 			menuTweakFiles.Enabled = false;
 			toolBarTweak.Enabled = false;
 			panelGo.Enabled = false;
-			string temp = statusBarFileCount.Text;
+			string temp = files.Items.Count + " files in folder, " + files.CheckedItems.Count + " marked for renaming";
 			statusBarFileCount.Text = "Generating preview...";
 
 			int fileNamesChangedCount = 0;

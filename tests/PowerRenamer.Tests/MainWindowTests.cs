@@ -8,6 +8,35 @@ namespace PowerRenamer.Tests
 {
 	public class MainWindowTests
 	{
+		static ListView Files(Form form) { return Ui.Find<ListView>(form, "files"); }
+
+		static string[] NewNames(Form form)
+		{
+			return Files(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text).ToArray();
+		}
+
+		static void Check(Form form, string name, bool value) { Ui.Find<CheckBox>(form, name).Checked = value; }
+
+		static void Type(Form form, string name, string text) { Ui.Find<TextBox>(form, name).Text = text; }
+
+		static void TickAll(Form form)
+		{
+			foreach (ListViewItem item in Files(form).Items) item.Checked = true;
+			Ui.Pump(50);
+		}
+
+		/// <summary>
+		/// Auto preview off, so the Preview button runs the preview when a test asks for it.
+		/// </summary>
+		static void Preview(Form form)
+		{
+			Check(form, "autoPreview", false);
+			Ui.Find<Button>(form, "buttonPreview").PerformClick();
+			Ui.Pump(50);
+		}
+
+		static string Status(Form form) { return Ui.Find<StatusBar>(form, "statusBar").Panels[0].Text; }
+
 		[Fact]
 		public void StartsOnTheGivenFolderAndListsItsFiles()
 		{
@@ -17,7 +46,7 @@ namespace PowerRenamer.Tests
 				TreeView tree = Ui.Find<TreeView>(form, "treeView");
 				Assert.Equal(Path.GetFileName(folder), tree.SelectedNode.Text);
 
-				ListView files = Ui.Find<ListView>(form, "files");
+				ListView files = Files(form);
 				Assert.Equal(new[] { "a.txt", "b.mp3", "notes" }, files.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
 				ListViewItem a = files.Items[0];
 				Assert.Equal("a.txt", a.SubItems[0].Text);
@@ -30,7 +59,182 @@ namespace PowerRenamer.Tests
 
 				CheckedListBox types = Ui.Find<CheckedListBox>(form, "fileTypesList");
 				Assert.Equal(new[] { "All", ".mp3", ".txt", "(none)" }, types.Items.Cast<string>());
-				Assert.Equal("3 files in folder", Ui.Find<StatusBar>(form, "statusBar").Panels[0].Text);
+				Assert.StartsWith("3 files in folder", Status(form));
+			}
+		}
+
+		[Fact]
+		public void FileTypeListAndContextMenuTickFiles()
+		{
+			string folder = Ui.NewFolder("a.txt", "b.TXT", "c.mp3", "notes");
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				CheckedListBox types = Ui.Find<CheckedListBox>(form, "fileTypesList");
+				Func<string[]> ticked = () => Files(form).CheckedItems.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+
+				types.SetItemChecked(types.Items.IndexOf(".txt"), true);
+				types.SelectedIndex = types.Items.IndexOf(".txt");
+				Assert.Equal(new[] { "a.txt", "b.TXT" }, ticked());
+
+				types.SetItemChecked(types.Items.IndexOf(".txt"), false);
+				types.SetItemChecked(types.Items.IndexOf("(none)"), true);
+				types.SelectedIndex = types.Items.IndexOf("(none)");
+				Assert.Equal(new[] { "notes" }, ticked());
+
+				types.SetItemChecked(0, true);
+				Assert.Equal(4, ticked().Length);
+				types.SetItemChecked(0, false);
+				Assert.Empty(ticked());
+
+				Files(form).Items[2].Selected = true;
+				Ui.Menu(form, "Select Files").PerformClick();
+				Assert.Equal(new[] { "c.mp3" }, ticked());
+				Ui.Menu(form, "De-Select Files").PerformClick();
+				Assert.Empty(ticked());
+			}
+		}
+
+		[Fact]
+		public void PreviewAppliesEachRenameRule()
+		{
+			string folder = Ui.NewFolder("song one.txt", "aXa.txt", "b.mp3");
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				TickAll(form);
+				Check(form, "renameFiles", true);
+				// "?" is one character, "*" one or more; the first pair replaces all, the second
+				// only the first match.
+				Type(form, "replace", "s?ng *e");
+				Type(form, "with", "track");
+				Type(form, "replace2", "a");
+				Type(form, "with2", "c");
+				Ui.Find<RadioButton>(form, "radioButtonFirst2").Checked = true;
+				Preview(form);
+				Assert.Equal(new[] { "cXa.txt", "b.mp3", "trcck.txt" }, NewNames(form));
+				Assert.Contains("2 names changed", Status(form));
+				Assert.True(Ui.Find<Button>(form, "buttonRename").Enabled);
+				Check(form, "renameFiles", false);
+
+				Check(form, "checkBoxAppend", true);
+				Type(form, "appendStart", "x_");
+				Type(form, "appendEnd", "_y");
+				Type(form, "insertAtChar", "-");
+				Ui.Find<NumericUpDown>(form, "insertAtCharPosition").Value = 1;
+				Preview(form);
+				Assert.Equal("x-_b_y.mp3", NewNames(form)[1]);
+				Check(form, "checkBoxAppend", false);
+
+				Check(form, "checkBoxRemove", true);
+				Type(form, "remove1", "o");
+				Ui.Find<RadioButton>(form, "removeFirst1").Checked = true;
+				Type(form, "remove2", "X");
+				Preview(form);
+				Assert.Equal(new[] { "aa.txt", "b.mp3", "sng one.txt" }, NewNames(form));
+				Check(form, "checkBoxRemove", false);
+
+				Check(form, "checkBoxChangeCasing", true);
+				string[] cases = { "radioButtonLowerCase", "radioButtonUpperCase", "radioButtonCapFirst", "radioButtonCapAll" };
+				string[] expected = { "axa.txt", "SONG ONE.txt", "Song one.txt", "Song One.txt" };
+				for (int i = 0; i < cases.Length; i++)
+				{
+					Ui.Find<RadioButton>(form, cases[i]).Checked = true;
+					Preview(form);
+					Assert.Contains(expected[i], NewNames(form));
+				}
+				Check(form, "checkBoxChangeCasing", false);
+
+				Check(form, "addNumbers", true);
+				Ui.Find<NumericUpDown>(form, "startNumber").Value = 5;
+				Ui.Find<NumericUpDown>(form, "increment").Value = 2;
+				Ui.Find<NumericUpDown>(form, "leadingZeros").Value = 3;
+				Ui.Find<ComboBox>(form, "addNumbersWhere").SelectedIndex = 1;
+				Preview(form);
+				Assert.Equal(new[] { "aXa005.txt", "b007.mp3", "song one009.txt" }, NewNames(form));
+				Ui.Find<ComboBox>(form, "addNumbersWhere").SelectedIndex = 0;
+				Preview(form);
+				Assert.Equal("005aXa.txt", NewNames(form)[0]);
+				Check(form, "addNumbers", false);
+
+				Check(form, "changeExtensions", true);
+				CheckedListBox types2 = Ui.Find<CheckedListBox>(form, "fileTypesList2");
+				types2.SetItemChecked(types2.Items.IndexOf(".txt"), true);
+				Type(form, "changeExtensionsTo", "md");
+				Preview(form);
+				Assert.Equal(new[] { "aXa.md", "b.mp3", "song one.md" }, NewNames(form));
+				Assert.Contains("2 extensions changed", Status(form));
+			}
+		}
+
+		[Fact]
+		public void DuplicateAndEmptyNamesKeepRenameDisabled()
+		{
+			string folder = Ui.NewFolder("a1.txt", "a2.txt");
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				TickAll(form);
+				Check(form, "checkBoxRemove", true);
+				Type(form, "remove1", "?");
+				Preview(form);
+				Assert.Equal(new[] { ".txt", ".txt" }, NewNames(form));
+				Assert.Contains("duplicate file names found", Status(form));
+				Assert.Contains("0-length file names found", Status(form));
+				Assert.False(Ui.Find<Button>(form, "buttonRename").Enabled);
+
+				Type(form, "remove1", "2");
+				Preview(form);
+				Assert.Equal(new[] { "a1.txt", "a.txt" }, NewNames(form));
+				Assert.True(Ui.Find<Button>(form, "buttonRename").Enabled);
+
+				Type(form, "remove1", "1");
+				Type(form, "remove2", "2");
+				Preview(form);
+				Assert.Contains("duplicate file names found", Status(form));
+				Assert.DoesNotContain("0-length", Status(form));
+				Assert.False(Ui.Find<Button>(form, "buttonRename").Enabled);
+			}
+		}
+
+		[Fact]
+		public void RenameThenUndoPutsNamesAttributesAndTimesBack()
+		{
+			string folder = Ui.NewFolder("a.txt", "b.txt", "keep.log");
+			DateTime before = File.GetLastWriteTime(Path.Combine(folder, "a.txt"));
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				Files(form).Items[0].Checked = true;
+				Files(form).Items[1].Checked = true;
+				Check(form, "renameFiles", true);
+				// Swapping two names goes through RenameTemp.
+				Type(form, "replace", "a");
+				Type(form, "with", "b2");
+				Type(form, "replace2", "b");
+				Type(form, "with2", "a");
+				Check(form, "changeAttributes", true);
+				Check(form, "readOnly", true);
+				Check(form, "checkBoxTimestamps", true);
+				Check(form, "changeModified", true);
+				Ui.Find<DateTimePicker>(form, "modifiedDate").Value = new DateTime(2001, 2, 3);
+				Preview(form);
+				Assert.Equal(new[] { "a2.txt", "a.txt", "keep.log" }, NewNames(form));
+
+				string asked = Ui.Answer("Yes", () => Ui.Find<Button>(form, "buttonRename").PerformClick());
+				Assert.Contains("Confirm file changes", asked);
+				Assert.Equal(new[] { "a.txt", "a2.txt", "keep.log" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+				Assert.Equal("b.txt", File.ReadAllText(Path.Combine(folder, "a.txt")));
+				Assert.Equal("a.txt", File.ReadAllText(Path.Combine(folder, "a2.txt")));
+				Assert.True((File.GetAttributes(Path.Combine(folder, "a2.txt")) & FileAttributes.ReadOnly) != 0);
+				Assert.Equal(2001, File.GetLastWriteTime(Path.Combine(folder, "a2.txt")).Year);
+				Assert.False(Directory.Exists(Path.Combine(folder, "RenameTemp")));
+				Assert.Equal(new[] { "a.txt", "a2.txt", "keep.log" }, Files(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+
+				Button undo = Ui.Find<Button>(form, "buttonUndo");
+				Assert.True(undo.Enabled);
+				Ui.Answer("OK", () => undo.PerformClick());
+				Assert.Equal("a.txt", File.ReadAllText(Path.Combine(folder, "a.txt")));
+				Assert.Equal("b.txt", File.ReadAllText(Path.Combine(folder, "b.txt")));
+				Assert.True(Math.Abs((before - File.GetLastWriteTime(Path.Combine(folder, "a.txt"))).TotalSeconds) < 1);
+				Assert.True((File.GetAttributes(Path.Combine(folder, "a.txt")) & FileAttributes.ReadOnly) == 0);
+				Assert.False(undo.Enabled);
 			}
 		}
 	}

@@ -60,10 +60,10 @@ namespace PowerRenamer.Tests
 		}
 
 		/// <summary>
-		/// Presses the button named answer in every modal box (MessageBox included) that opens
-		/// while action runs, and returns the boxes' texts.
+		/// While action runs, hands every modal window that opens (MessageBox included) to
+		/// handle, and returns their captions, one a line.
 		/// </summary>
-		public static string Answer(string answer, Action action)
+		public static string OnModal(Action<Form> handle, Action action)
 		{
 			string seen = "";
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -72,17 +72,64 @@ namespace PowerRenamer.Tests
 			{
 				foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
 				{
-					if (!open.Modal) continue;
-					Button button = Descendants(open).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
-					if (button == null) continue;
-					seen += string.Join(" ", Descendants(open).Select(c => c.Text)) + "\n";
-					button.PerformClick();
+					if (!open.Modal || !open.Visible || open.Tag as string == "handled") continue;
+					open.Tag = "handled";
+					seen += open.Text + "\n";
+					handle(open);
 				}
 			};
 			timer.Start();
 			try { action(); }
 			finally { timer.Stop(); timer.Dispose(); }
 			return seen;
+		}
+
+		/// <summary>
+		/// Presses the button labelled answer in every modal window that opens while action runs.
+		/// </summary>
+		public static string Answer(string answer, Action action)
+		{
+			return OnModal(delegate(Form box) { Press(box, answer); }, action);
+		}
+
+		public static void Press(Form form, string label)
+		{
+			Descendants(form).OfType<Button>().First(b => b.Text.Replace("&", "") == label).PerformClick();
+		}
+
+		/// <summary>
+		/// The menu item with this text in the form's main menu or its controls' context menus.
+		/// </summary>
+		public static MenuItem Menu(Form form, string text)
+		{
+			System.Collections.Generic.List<Menu> roots = new System.Collections.Generic.List<Menu>();
+			if (form.Menu != null) roots.Add(form.Menu);
+			foreach (Control c in Descendants(form))
+				if (c.ContextMenu != null) roots.Add(c.ContextMenu);
+			foreach (Menu root in roots)
+			{
+				MenuItem found = Items(root).FirstOrDefault(m => m.Text.Replace("&", "") == text);
+				if (found != null) return found;
+			}
+			throw new ArgumentException("no menu item " + text);
+		}
+
+		private static System.Collections.Generic.IEnumerable<MenuItem> Items(Menu menu)
+		{
+			foreach (MenuItem item in menu.MenuItems)
+			{
+				yield return item;
+				foreach (MenuItem sub in Items(item)) yield return sub;
+			}
+		}
+
+		/// <summary>
+		/// Calls a protected On... method of a control, as a click on its part would.
+		/// </summary>
+		public static void Raise(object control, string method, EventArgs e)
+		{
+			control.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic
+				| System.Reflection.BindingFlags.Public, null, new Type[] { e.GetType() }, null).Invoke(control, new object[] { e });
 		}
 
 		private static System.Collections.Generic.IEnumerable<Control> Descendants(Control root)
