@@ -110,6 +110,7 @@ namespace PowerRenamer
 			// The hide-system-folders choice is kept even when the dialog is cancelled. The target
 			// folder and move or copy choice are kept only on OK.
 			protectedMode = aof.hideSystemFolders.Checked;
+			shell.protectedMode = protectedMode;
 
 			if ( result == DialogResult.OK ) {
 				targetFolder = aof.targetFolderTextBox.Text;

@@ -237,5 +237,149 @@ namespace PowerRenamer.Tests
 				Assert.False(undo.Enabled);
 			}
 		}
+
+		[Fact]
+		public void UndoAfterCopyToAnotherFolderOffersToDeleteTheCopies()
+		{
+			string folder = Ui.NewFolder("a.txt");
+			string target = Ui.NewFolder();
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				Ui.OnModal(delegate(Form options)
+				{
+					Ui.Find<TextBox>(options, "targetFolderTextBox").Text = target + "/";
+					Ui.Find<RadioButton>(options, "copyToTargetFolder").Checked = true;
+					Ui.Press(options, "OK");
+				}, () => Ui.Menu(form, "Advanced Options").PerformClick());
+				TickAll(form);
+				Check(form, "checkBoxAppend", true);
+				Type(form, "appendEnd", "-copy");
+				Preview(form);
+				Ui.Answer("Yes", () => Ui.Find<Button>(form, "buttonRename").PerformClick());
+				Assert.True(File.Exists(Path.Combine(folder, "a.txt")));
+				Assert.Equal("a.txt", File.ReadAllText(Path.Combine(target, "a-copy.txt")));
+
+				string asked = Ui.Answer("Yes", () => Ui.Find<Button>(form, "buttonUndo").PerformClick());
+				Assert.Contains("Please confirm file deletion", asked);
+				Assert.False(File.Exists(Path.Combine(target, "a-copy.txt")));
+				Assert.True(File.Exists(Path.Combine(folder, "a.txt")));
+			}
+		}
+
+		[Fact]
+		public void AdvancedOptionsMoveToTargetAndHideSystemFiles()
+		{
+			string folder = Ui.NewFolder("a.txt", ".hidden");
+			string target = Ui.NewFolder();
+			Ui.Settings().SetValue("ProtectSystemFiles", false);
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				Assert.Equal(2, Files(form).Items.Count);
+				string shown = "";
+				Ui.OnModal(delegate(Form options)
+				{
+					shown = Ui.Find<TextBox>(options, "targetFolderTextBox").Text;
+					Ui.Find<TextBox>(options, "targetFolderTextBox").Text = target + "/";
+					Ui.Find<CheckBox>(options, "hideSystemFolders").Checked = true;
+					Ui.Press(options, "OK");
+				}, () => Ui.Menu(form, "Advanced Options").PerformClick());
+				Assert.Equal(folder.Replace('/', '\\'), shown.Replace('/', '\\').TrimEnd('\\'));
+
+				Files(form).Items[1].Checked = true;
+				Check(form, "checkBoxChangeCasing", true);
+				Ui.Find<RadioButton>(form, "radioButtonUpperCase").Checked = true;
+				Preview(form);
+				Ui.Answer("Yes", () => Ui.Find<Button>(form, "buttonRename").PerformClick());
+				Assert.Equal("a.txt", File.ReadAllText(Path.Combine(target, "A.txt")));
+				Assert.False(File.Exists(Path.Combine(folder, "a.txt")));
+				// The tree now shows the target, where the moved file is listed.
+				Assert.Equal(new[] { "A.txt" }, Files(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+
+				Ui.Find<TreeView>(form, "treeView").SelectedNode = Ui.Find<TreeView>(form, "treeView").SelectedNode.Parent;
+				Ui.Find<TreeView>(form, "treeView").SelectedNode = Ui.Find<TreeView>(form, "treeView").SelectedNode.Nodes.Cast<TreeNode>().First(n => n.Text == Path.GetFileName(folder));
+				Assert.Empty(Files(form).Items);
+			}
+		}
+
+		[Fact]
+		public void ResetLockOrderSortAndViews()
+		{
+			string folder = Ui.NewFolder("b.txt", "a.txt", "c.txt");
+			File.WriteAllText(Path.Combine(folder, "c.txt"), new string('x', 5000));
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				ListView files = Files(form);
+				TickAll(form);
+				Check(form, "addNumbers", true);
+				Preview(form);
+				Assert.Equal(new[] { "01a.txt", "02b.txt", "03c.txt" }, NewNames(form));
+
+				// Moving c up one place gives it the number b had.
+				files.Items[2].Selected = true;
+				Ui.Find<Button>(form, "buttonFileOrderUp").PerformClick();
+				Preview(form);
+				Assert.Equal(new[] { "01a.txt", "02c.txt", "03b.txt" }, NewNames(form));
+				Ui.Find<Button>(form, "buttonFileOrderDown").PerformClick();
+				Preview(form);
+				Assert.Equal(new[] { "01a.txt", "02b.txt", "03c.txt" }, NewNames(form));
+
+				// A locked name keeps its preview while the rules change.
+				files.SelectedItems.Cast<ListViewItem>().ToList().ForEach(i => i.Selected = false);
+				files.Items[0].Selected = true;
+				Ui.Menu(form, "Lock File Name").PerformClick();
+				Assert.Equal(0, files.Items[0].ImageIndex);
+				Ui.Find<NumericUpDown>(form, "startNumber").Value = 7;
+				Preview(form);
+				Assert.Equal(new[] { "01a.txt", "07b.txt", "08c.txt" }, NewNames(form));
+				Ui.Menu(form, "Unlock File Name").PerformClick();
+				Preview(form);
+				Assert.Equal(new[] { "07a.txt", "08b.txt", "09c.txt" }, NewNames(form));
+
+				// Size sorts as a number, largest last; a second click reverses it.
+				Ui.Raise(files, "OnColumnClick", new ColumnClickEventArgs(2));
+				Ui.Pump(50);
+				Assert.Equal("c.txt", files.Items[2].SubItems[1].Text);
+				Ui.Raise(files, "OnColumnClick", new ColumnClickEventArgs(2));
+				Ui.Pump(50);
+				Assert.Equal("c.txt", files.Items[0].SubItems[1].Text);
+
+				Ui.Menu(form, "List").PerformClick();
+				Assert.Equal(View.List, files.View);
+				Ui.Menu(form, "Large Icons").PerformClick();
+				Assert.Equal(View.LargeIcon, files.View);
+				Ui.Menu(form, "Details").PerformClick();
+				Assert.Equal(View.Details, files.View);
+
+				Ui.Find<Button>(form, "buttonResetOptions").PerformClick();
+				Ui.Pump(50);
+				Assert.False(Ui.Find<CheckBox>(form, "addNumbers").Checked);
+				Assert.Empty(files.CheckedItems);
+				Assert.Equal(files.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text), NewNames(form));
+			}
+		}
+
+		[Fact]
+		public void Mp3ScanTicksTaggedFilesAndNamesThemFromTheTags()
+		{
+			string folder = Ui.NewFolder("plain.txt");
+			Ui.WriteTaggedMp3(Path.Combine(folder, "x.mp3"), "Song", "Band", "Album", 7);
+			Ui.WriteTaggedMp3(Path.Combine(folder, "y.dat"), "Other", "Group", "Album", 12);
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				Check(form, "checkBoxChangeExtToMP3", true);
+				Check(form, "autoPreview", false);
+				Ui.Find<TabControl>(form, "tabControl").SelectedTab = Ui.Find<TabPage>(form, "tabMP3Rename");
+				Ui.Find<Button>(form, "buttonMP3Scan").PerformClick();
+				Assert.Equal(new[] { "x.mp3", "y.dat" }, Files(form).CheckedItems.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+				CheckedListBox types2 = Ui.Find<CheckedListBox>(form, "fileTypesList2");
+				Assert.Equal(new[] { ".dat" }, types2.CheckedItems.Cast<string>());
+				Assert.Equal(".mp3", Ui.Find<TextBox>(form, "changeExtensionsTo").Text);
+
+				Check(form, "checkBoxRenameMP3s", true);
+				Ui.Find<ComboBox>(form, "MP3NameFormat").Text = "track - artist - title";
+				Preview(form);
+				Assert.Equal(new[] { "plain.txt", "07 - Band - Song.mp3", "12 - Group - Other.mp3" }, NewNames(form));
+			}
+		}
 	}
 }

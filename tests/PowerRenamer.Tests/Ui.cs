@@ -44,6 +44,23 @@ namespace PowerRenamer.Tests
 			return form;
 		}
 
+		/// <summary>
+		/// An MP3 file of 400 bytes of sound followed by an ID3v1.1 tag.
+		/// </summary>
+		public static void WriteTaggedMp3(string path, string title, string artist, string album, int track)
+		{
+			byte[] tag = new byte[128];
+			System.Text.Encoding.ASCII.GetBytes("TAG").CopyTo(tag, 0);
+			System.Text.Encoding.ASCII.GetBytes(title).CopyTo(tag, 3);
+			System.Text.Encoding.ASCII.GetBytes(artist).CopyTo(tag, 33);
+			System.Text.Encoding.ASCII.GetBytes(album).CopyTo(tag, 63);
+			System.Text.Encoding.ASCII.GetBytes("1999").CopyTo(tag, 93);
+			tag[126] = (byte)track;
+			tag[127] = 17;
+			File.WriteAllBytes(path, new byte[400].Concat(tag).ToArray());
+		}
+
+
 		public static T Find<T>(Control root, string name) where T : Control
 		{
 			return (T)root.Controls.Find(name, true).Single();
