@@ -28,15 +28,24 @@ namespace PowerRenamer
 			extensionChangedColor = Color.FromArgb(255, 225, 180);
 			errorColor = Color.Salmon;
 			moveFiles = true;
+			RegistryKey pr = Registry.CurrentUser.OpenSubKey(@"Software\PowerRenamer\");
+			showWizardOnStartup = Convert.ToBoolean(pr == null ? true : pr.GetValue("ShowWizardOnStartup", true));
+			protectedMode = Convert.ToBoolean(pr == null ? true : pr.GetValue("ProtectSystemFiles", true));
+			showTips = Convert.ToBoolean(pr == null ? true : pr.GetValue("ShowTips", true));
+			if (showWizardOnStartup) wizardTimer.Enabled = true;
+			// The layout is put back once the form has scaled itself to the screen's font.
+			if (pr != null && pr.GetValue("Left") != null) StartPosition = FormStartPosition.Manual;
+			Load += new EventHandler(RestoreLayout);
+		}
 
-			// Read back what Form1_Closing saved; a missing value keeps the designer's layout.
+		/// <summary>
+		/// Reads back the layout Form1_Closing saved; a missing value keeps the designer's.
+		/// </summary>
+		private void RestoreLayout(object sender, EventArgs e)
+		{
 			RegistryKey pr = Registry.CurrentUser.OpenSubKey(@"Software\PowerRenamer\");
 			if (pr != null && pr.GetValue("Width") != null)
 			{
-				StartPosition = FormStartPosition.Manual;
-				Bounds = new Rectangle((int)pr.GetValue("Left"), (int)pr.GetValue("Top"), (int)pr.GetValue("Width"), (int)pr.GetValue("Height"));
-				FormWindowState state = (FormWindowState)(int)pr.GetValue("WindowState", 0);
-				if (state != FormWindowState.Minimized) WindowState = state;
 				panelLeft.Width = (int)pr.GetValue("LeftPanel", panelLeft.Width);
 				panelCenter.Width = (int)pr.GetValue("CenterPanel", panelCenter.Width);
 				filesName.Width = (int)pr.GetValue("colName", filesName.Width);
@@ -47,13 +56,12 @@ namespace PowerRenamer
 				filesAccessed.Width = (int)pr.GetValue("colAccessed", filesAccessed.Width);
 				filesAttribs.Width = (int)pr.GetValue("colAttribs", filesAttribs.Width);
 				filesNewName.Width = (int)pr.GetValue("colPreview", filesNewName.Width);
+				Bounds = new Rectangle((int)pr.GetValue("Left"), (int)pr.GetValue("Top"), (int)pr.GetValue("Width"), (int)pr.GetValue("Height"));
+				FormWindowState state = (FormWindowState)(int)pr.GetValue("WindowState", 0);
+				if (state != FormWindowState.Minimized) WindowState = state;
 			}
 			dimensions = new Rectangle(Location, Size);
 			windowState = WindowState;
-			showWizardOnStartup = Convert.ToBoolean(pr == null ? true : pr.GetValue("ShowWizardOnStartup", true));
-			protectedMode = Convert.ToBoolean(pr == null ? true : pr.GetValue("ProtectSystemFiles", true));
-			showTips = Convert.ToBoolean(pr == null ? true : pr.GetValue("ShowTips", true));
-			if (showWizardOnStartup) wizardTimer.Enabled = true;
 		}
 
 		[STAThread]

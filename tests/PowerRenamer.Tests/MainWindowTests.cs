@@ -381,5 +381,126 @@ namespace PowerRenamer.Tests
 				Assert.Equal(new[] { "plain.txt", "07 - Band - Song.mp3", "12 - Group - Other.mp3" }, NewNames(form));
 			}
 		}
+
+		[Fact]
+		public void MultimediaViewerShowsImagesAndPlaysSounds()
+		{
+			string folder = Ui.NewFolder("clip.wav", "notes");
+			using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(40, 30))
+				picture.Save(Path.Combine(folder, "pic.png"), System.Drawing.Imaging.ImageFormat.Png);
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				ListView files = Files(form);
+				Func<Form> viewer = () => form.OwnedForms.FirstOrDefault(f => f is ImageViewerForm);
+				Ui.Raise(Ui.Find<ToolBar>(form, "toolBar"), "OnButtonClick", new ToolBarButtonClickEventArgs(form.toolBarImageViewer));
+				Assert.NotNull(viewer());
+
+				files.Items[2].Selected = true;
+				Assert.NotNull(Ui.Find<PictureBox>(viewer(), "pictureBox").Image);
+				// The image is not held open, so the file can be renamed while it is shown.
+				File.Move(Path.Combine(folder, "pic.png"), Path.Combine(folder, "pic2.png"));
+
+				files.Items[2].Selected = false;
+				files.Items[0].Selected = true;
+				Assert.Equal("Playing: clip.wav", Ui.Find<Label>(viewer(), "labelStatus").Text);
+
+				Ui.Menu(form, "Multimedia Viewer").PerformClick();
+				Ui.Pump(50);
+				Assert.Null(viewer());
+				Ui.Menu(form, "View with the Multimedia Viewer").PerformClick();
+				Assert.Equal("Playing: clip.wav", Ui.Find<Label>(viewer(), "labelStatus").Text);
+			}
+		}
+
+		[Fact]
+		public void EditId3TagShowsAndSavesTheTag()
+		{
+			string folder = Ui.NewFolder("notes.txt");
+			string song = Path.Combine(folder, "x.mp3");
+			Ui.WriteTaggedMp3(song, "Song", "Band", "Album", 7);
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				Files(form).Items[0].Selected = true;
+				Assert.False(Ui.Menu(form, "Edit Single ID3 Tag").Enabled);
+				Files(form).Items[0].Selected = false;
+				Files(form).Items[1].Selected = true;
+				Assert.True(Ui.Menu(form, "Edit Single ID3 Tag").Enabled);
+				string shown = "";
+				Ui.OnModal(delegate(Form edit)
+				{
+					shown = Ui.Find<TextBox>(edit, "title").Text + "/" + Ui.Find<TextBox>(edit, "artist").Text + "/" + Ui.Find<TextBox>(edit, "track").Text
+						+ "/" + Ui.Find<ComboBox>(edit, "genre").Text;
+					Ui.Find<TextBox>(edit, "title").Text = "New Song";
+					Ui.Press(edit, "Save");
+				}, () => Ui.Menu(form, "Edit Single ID3 Tag").PerformClick());
+				Assert.Equal("Song/Band/7/Rock", shown);
+				ID3Tag tag = ID3Reader.GetFileInfo(song);
+				Assert.Equal("New Song", tag.SongTitle);
+				Assert.Equal("Band", tag.Artist);
+				Assert.Equal("7", tag.Track);
+				Assert.Equal(17, tag.Genre);
+			}
+		}
+
+		[Fact]
+		public void TipsAboutAndHelp()
+		{
+			string folder = Ui.NewFolder("a.txt");
+			Microsoft.Win32.RegistryKey settings = Ui.Settings();
+			settings.SetValue("ShowTips", true);
+			settings.SetValue("LastTip", 2);
+			string[] tips = File.ReadAllLines("Tips.txt");
+			string first = "", next = "";
+			Form1 form = new Form1(new string[] { folder });
+			string seen = Ui.OnModal(delegate(Form tip)
+			{
+				first = Ui.Find<Label>(tip, "labelTip").Text;
+				Ui.Press(tip, "Next >");
+				next = Ui.Find<Label>(tip, "labelTip").Text;
+				Ui.Find<CheckBox>(tip, "checkBoxShowTips").Checked = false;
+				Ui.Press(tip, "Close");
+			}, () => { form.Show(); Ui.Pump(300); });
+			Assert.Equal("Tip of the day..", seen.Trim());
+			Assert.Equal(tips[2], first);
+			Assert.Equal(tips[3], next);
+
+			string version = "";
+			Ui.OnModal(delegate(Form about)
+			{
+				version = Ui.Find<Label>(about, "labelVersion").Text;
+				Ui.Press(about, "OK");
+			}, () => Ui.Menu(form, "About").PerformClick());
+			Assert.Equal("Version " + typeof(Form1).Assembly.GetName().Version, version);
+
+			string log = Path.GetFullPath("help-viewer.log");
+			File.Delete(log);
+			Ui.Menu(form, "Contents and Index").PerformClick();
+			for (int i = 0; i < 100 && !File.Exists(log); i++) Ui.Pump(20);
+			Assert.Equal("PowerRenamer.chm::/Introduction.htm", File.ReadAllText(log).Trim());
+
+			form.Close();
+			Assert.Equal("False", Ui.Settings().GetValue("ShowTips"));
+		}
+
+		[Fact]
+		public void WindowLayoutSurvivesARestart()
+		{
+			string folder = Ui.NewFolder("a.txt");
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				form.Bounds = new System.Drawing.Rectangle(30, 40, 900, 600);
+				Ui.Find<Panel>(form, "panelLeft").Width = 150;
+				((ColumnHeader)Files(form).Columns[2]).Width = 77;
+				Ui.Pump(50);
+				form.Close();
+			}
+			Ui.Settings();
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				Assert.Equal(new System.Drawing.Rectangle(30, 40, 900, 600), form.Bounds);
+				Assert.Equal(150, Ui.Find<Panel>(form, "panelLeft").Width);
+				Assert.Equal(77, Files(form).Columns[2].Width);
+			}
+		}
 	}
 }
