@@ -477,6 +477,13 @@ namespace PowerRenamer.Tests
 			Ui.Menu(form, "Contents and Index").PerformClick();
 			for (int i = 0; i < 100 && !File.Exists(log); i++) Ui.Pump(20);
 			Assert.Equal("PowerRenamer.chm::/Introduction.htm", File.ReadAllText(log).Trim());
+			// The desktop that would open web links and files is missing here: the program says so.
+			Assert.Contains("A Problem Occurred", Ui.Answer("OK", () => Ui.Menu(form, "Visit Website").PerformClick()));
+			Files(form).Items[0].Selected = true;
+			Assert.Contains("Open Error!", Ui.Answer("OK", () => Ui.Menu(form, "Open File").PerformClick()));
+
+			seen = Ui.OnModal(tip => Ui.Press(tip, "Close"), () => { Ui.Menu(form, "Tip of the Day").PerformClick(); Ui.Pump(200); });
+			Assert.Equal("Tip of the day..", seen.Trim());
 
 			form.Close();
 			Assert.Equal("False", Ui.Settings().GetValue("ShowTips"));
@@ -500,6 +507,29 @@ namespace PowerRenamer.Tests
 				Assert.Equal(new System.Drawing.Rectangle(30, 40, 900, 600), form.Bounds);
 				Assert.Equal(150, Ui.Find<Panel>(form, "panelLeft").Width);
 				Assert.Equal(77, Files(form).Columns[2].Width);
+			}
+		}
+
+		[Fact]
+		public void ManualEditLocksTheTypedName()
+		{
+			string folder = Ui.NewFolder("a.txt", "b.txt");
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				ListView files = Files(form);
+				files.Items[1].Selected = true;
+				Ui.Menu(form, "Manually Edit File Name").PerformClick();
+				Ui.Pump(50);
+				// Mono draws the items and the label editor in a part the list keeps to itself.
+				System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+				object itemControl = typeof(ListView).GetField("item_control", hidden).GetValue(files);
+				TextBox editor = (TextBox)itemControl.GetType().GetField("edit_text_box", hidden).GetValue(itemControl);
+				editor.Text = "typed.txt";
+				Ui.Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Return));
+				Ui.Pump(700);
+				Assert.Equal(new[] { "a.txt", "typed.txt" }, NewNames(form));
+				Assert.True(files.Items[1].Checked);
+				Assert.Equal(0, files.Items[1].ImageIndex);
 			}
 		}
 	}

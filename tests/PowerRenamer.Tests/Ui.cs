@@ -149,7 +149,7 @@ namespace PowerRenamer.Tests
 				| System.Reflection.BindingFlags.Public, null, new Type[] { e.GetType() }, null).Invoke(control, new object[] { e });
 		}
 
-		private static System.Collections.Generic.IEnumerable<Control> Descendants(Control root)
+		public static System.Collections.Generic.IEnumerable<Control> Descendants(Control root)
 		{
 			foreach (Control c in root.Controls)
 			{
