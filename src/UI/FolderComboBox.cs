@@ -144,9 +144,9 @@ namespace PowerRenamer.UI
 			{
 				string folderPath = item.FolderPath;
 
-				// Requires a separator after the drive part, so a root such as "C:\" cannot go up
-				// further.
-				if ( Directory.Exists( folderPath ) && folderPath.IndexOf ( @"\", 2 ) > 0 )
+				// Requires a separator after the drive part, so a root such as "C:\" or "/" cannot go
+				// up further.
+				if ( Directory.Exists( folderPath ) && folderPath.Length > 2 && folderPath.IndexOf ( @"\", 2 ) > 0 )
 				{
 					string upOneFolder = folderPath.Substring ( 0, folderPath.LastIndexOf( @"\" ) );
 					// Going up from "C:\Dir" yields "C:", which gets its backslash back to name
