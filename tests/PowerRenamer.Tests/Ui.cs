@@ -61,6 +61,34 @@ namespace PowerRenamer.Tests
 		}
 
 
+		/// <summary>
+		/// An MP3 file that starts with an ID3v2.3 tag holding a title and an artist.
+		/// </summary>
+		public static void WriteV2TaggedMp3(string path, string title, string artist)
+		{
+			System.Collections.Generic.List<byte> frames = new System.Collections.Generic.List<byte>();
+			foreach (string[] frame in new[] { new[] { "TIT2", title }, new[] { "TPE1", artist } })
+			{
+				byte[] data = System.Text.Encoding.ASCII.GetBytes("\0" + frame[1]);
+				frames.AddRange(System.Text.Encoding.ASCII.GetBytes(frame[0]));
+				frames.AddRange(new byte[] { 0, 0, 0, (byte)data.Length, 0, 0 });
+				frames.AddRange(data);
+			}
+			byte[] header = { (byte)'I', (byte)'D', (byte)'3', 3, 0, 0, 0, 0, 0, (byte)frames.Count };
+			File.WriteAllBytes(path, header.Concat(frames).Concat(new byte[400]).ToArray());
+		}
+
+		public static MP3TaggerForm StartTagger(string folder)
+		{
+			Settings();
+			Registry.CurrentUser.CreateSubKey(@"Software\PowerRenamer\MP3Tagger\").SetValue("ShowTips", false);
+			MP3TaggerForm tagger = new MP3TaggerForm();
+			tagger.startupFolder = folder;
+			tagger.Show();
+			Pump(200);
+			return tagger;
+		}
+
 		public static T Find<T>(Control root, string name) where T : Control
 		{
 			return (T)root.Controls.Find(name, true).Single();
