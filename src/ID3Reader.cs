@@ -358,12 +358,12 @@ namespace PowerRenamer
 					if(tmp[28] == (byte)0)
 					{
 						prvTrack = tmp[29].ToString();
-						prvComment = encoding.GetString(tmp, 0, 28).Trim();
+						prvComment = encoding.GetString(tmp, 0, 28).Trim('\0', ' ');
 					}
 					else
 					{
 						prvTrack = "0";
-						prvComment = encoding.GetString(tmp).Trim();
+						prvComment = encoding.GetString(tmp).Trim('\0', ' ');
 					}
 					prvGenre = r.ReadByte();
 				}

@@ -185,6 +185,7 @@ namespace PowerRenamer
 						info.Genre = ID3Reader.GetGenre(tag.Genre);
 						info.Title = tag.SongTitle;
 						info.Year = tag.Year;
+						info.TrackNumber = tag.Track;
 
 						// save off the new tag, and mark the track as not OK
 						item.Tag = info;
