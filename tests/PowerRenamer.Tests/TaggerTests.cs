@@ -273,5 +273,88 @@ namespace PowerRenamer.Tests
 			Assert.True(started.Visible);
 			started.Close();
 		}
+
+		[Fact]
+		public void SeparatorsFoundTrackNumbersAndCropLimits()
+		{
+			string folder = Ui.NewFolder();
+			File.WriteAllBytes(Path.Combine(folder, "Artist_Title - Track 07.mp3"), new byte[300]);
+			using (MP3TaggerForm tagger = Ui.StartTagger(folder))
+			{
+				Type(tagger, "textBoxSeparators", "_-");
+				Ui.Find<RadioButton>(tagger, "radioButtonFindTrackNumbers").Checked = true;
+				Check(tagger, "checkBoxFillComments", true);
+				Type(tagger, "textBoxFillComments", new string('c', 40));
+				Check(tagger, "checkBoxFillYear", true);
+				Ui.Find<TextBox>(tagger, "textBoxFillYear").MaxLength = 0;
+				Type(tagger, "textBoxFillYear", "19999");
+				Check(tagger, "checkBoxReplaceArtist", true);
+				Type(tagger, "textBoxReplaceArtistThis", "a*i");
+				Type(tagger, "textBoxReplaceArtistWith", "X");
+				Tick(tagger, 0);
+				Assert.Equal("Xst|Title||1999|7||" + new string('c', 28), Row(tagger, 0));
+			}
+		}
+
+		[Fact]
+		public void Id3v1TagBytesAndBothReaders()
+		{
+			string folder = Ui.NewFolder();
+			string song = Path.Combine(folder, "song.mp3");
+			File.WriteAllBytes(song, Enumerable.Repeat((byte)0xFF, 300).ToArray());
+			Assert.Equal("OK", new MP3().WriteID3V1Tag(song, "Title", "Artist", "Album", "2001", "Note", "Jazz", 12));
+			byte[] tag = File.ReadAllBytes(song).Skip(300).ToArray();
+			Assert.Equal(128, tag.Length);
+			Func<int, int, string> text = (at, length) => System.Text.Encoding.ASCII.GetString(tag, at, length).TrimEnd('\0');
+			Assert.Equal("TAG", text(0, 3));
+			Assert.Equal("Title", text(3, 30));
+			Assert.Equal("Artist", text(33, 30));
+			Assert.Equal("Album", text(63, 30));
+			Assert.Equal("2001", text(93, 4));
+			Assert.Equal("Note", text(97, 28));
+			Assert.Equal(new byte[] { 0, 12, 8 }, tag.Skip(125).ToArray());
+
+			ID3Tag read = ID3Reader.GetFileInfo(song);
+			Assert.Equal("Title|Artist|Album|2001|Note|12|8", string.Join("|", read.SongTitle, read.Artist, read.Album, read.Year, read.Comment, read.Track, read.Genre));
+
+			// A second write goes over the tag in place; text longer than a field is cut to it.
+			Assert.Equal("OK", new MP3().WriteID3V1Tag(song, new string('t', 40), "B", "", "1999", "", "Unknown", 1));
+			Assert.Equal(428, new FileInfo(song).Length);
+			using (MP3TaggerForm tagger = Ui.StartTagger(folder))
+				Assert.Equal("B|" + new string('t', 30) + "||1999|1|Blues|", Row(tagger, 0));
+		}
+
+		[Fact]
+		public void TipsAboutHelpAndWindowBounds()
+		{
+			string folder = Band();
+			Microsoft.Win32.RegistryKey settings = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\PowerRenamer\MP3Tagger\");
+			settings.SetValue("ShowTips", true);
+			MP3TaggerForm tagger = new MP3TaggerForm();
+			tagger.startupFolder = folder;
+			string seen = Ui.OnModal(delegate(Form tip)
+			{
+				Ui.Find<CheckBox>(tip, "checkBoxShowTips").Checked = false;
+				Ui.Press(tip, "Close");
+			}, () => { tagger.Show(); Ui.Pump(300); });
+			Assert.Equal("Tip of the day..", seen.Trim());
+			Assert.Equal("About PowerRenamer", Ui.Answer("OK", () => Ui.Menu(tagger, "About").PerformClick()).Trim());
+			string log = Path.GetFullPath("help-viewer.log");
+			File.Delete(log);
+			Ui.Menu(tagger, "Contents and Index").PerformClick();
+			for (int i = 0; i < 100 && !File.Exists(log); i++) Ui.Pump(20);
+			Assert.Equal("PowerRenamer.chm::/Introduction.htm", File.ReadAllText(log).Trim());
+
+			tagger.Bounds = new System.Drawing.Rectangle(20, 30, 820, 560);
+			Ui.Pump(50);
+			tagger.Close();
+			Assert.Equal("False", settings.GetValue("ShowTips"));
+			using (MP3TaggerForm again = new MP3TaggerForm())
+			{
+				again.Show();
+				Ui.Pump(100);
+				Assert.Equal(new System.Drawing.Rectangle(20, 30, 820, 560), again.Bounds);
+			}
+		}
 	}
 }
