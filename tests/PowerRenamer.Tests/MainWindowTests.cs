@@ -112,6 +112,9 @@ namespace PowerRenamer.Tests
 				Preview(form);
 				Assert.Equal(new[] { "cXa.txt", "b.mp3", "trcck.txt" }, NewNames(form));
 				Assert.Contains("2 names changed", Status(form));
+				// A changed name colours its row apart from a ticked row left as it was.
+				Assert.NotEqual(Files(form).Items[1].BackColor, Files(form).Items[0].BackColor);
+				Assert.Equal(Files(form).Items[0].BackColor, Files(form).Items[2].BackColor);
 				Assert.True(Ui.Find<Button>(form, "buttonRename").Enabled);
 				Check(form, "renameFiles", false);
 
@@ -178,6 +181,7 @@ namespace PowerRenamer.Tests
 				Assert.Equal(new[] { ".txt", ".txt" }, NewNames(form));
 				Assert.Contains("duplicate file names found", Status(form));
 				Assert.Contains("0-length file names found", Status(form));
+				Assert.Equal(System.Drawing.Color.IndianRed, Files(form).Items[0].BackColor);
 				Assert.False(Ui.Find<Button>(form, "buttonRename").Enabled);
 
 				Type(form, "remove1", "2");
@@ -187,7 +191,9 @@ namespace PowerRenamer.Tests
 
 				Type(form, "remove1", "1");
 				Type(form, "remove2", "2");
-				Preview(form);
+				// Tools > Preview Changes runs the preview as the button does.
+				Ui.Menu(form, "Preview Changes").PerformClick();
+				Assert.Equal(new[] { "a.txt", "a.txt" }, NewNames(form));
 				Assert.Contains("duplicate file names found", Status(form));
 				Assert.DoesNotContain("0-length", Status(form));
 				Assert.False(Ui.Find<Button>(form, "buttonRename").Enabled);
