@@ -281,15 +281,25 @@ namespace PowerRenamer.Tests
 			using (Form1 form = Ui.StartMainWindow(folder))
 			{
 				Assert.Equal(2, Files(form).Items.Count);
-				string shown = "";
+				string shown = "", browsed = "";
 				Ui.OnModal(delegate(Form options)
 				{
+					if (options.Text == "Browse For Folder")
+					{
+						TreeView folders = Ui.Descendants(options).OfType<TreeView>().Single();
+						folders.SelectedNode = folders.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Personal");
+						Ui.Press(options, "OK");
+						return;
+					}
 					shown = Ui.Find<TextBox>(options, "targetFolderTextBox").Text;
+					Ui.Press(options, "Browse...");
+					browsed = Ui.Find<TextBox>(options, "targetFolderTextBox").Text;
 					Ui.Find<TextBox>(options, "targetFolderTextBox").Text = target + "/";
 					Ui.Find<CheckBox>(options, "hideSystemFolders").Checked = true;
 					Ui.Press(options, "OK");
 				}, () => Ui.Menu(form, "Advanced Options").PerformClick());
 				Assert.Equal(folder.Replace('/', '\\'), shown.Replace('/', '\\').TrimEnd('\\'));
+				Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\", browsed);
 
 				Files(form).Items[1].Checked = true;
 				Check(form, "checkBoxChangeCasing", true);

@@ -120,7 +120,10 @@ namespace PowerRenamer.Tests
 					if (!open.Modal || !open.Visible || open.Tag as string == "handled") continue;
 					open.Tag = "handled";
 					seen += open.Text + "\n";
-					handle(open);
+					// Run from the message queue, not inside the tick, so a window the handler
+					// opens in turn is seen by the next tick.
+					Form box = open;
+					box.BeginInvoke((MethodInvoker)delegate { handle(box); });
 				}
 			};
 			timer.Start();
