@@ -22,6 +22,7 @@ namespace Shell32
 		// main window's small list marks a name edited by hand), the file icons after them are
 		// replaced on every listing.
 		private Hashtable reservedImages = new Hashtable();
+		private static ExtractIcons ei = new ExtractIcons();
 
 		/// <summary>
 		/// Lists the folder's files (and its folders when showFolders) in the main window's
@@ -146,9 +147,8 @@ namespace Shell32
 		{
 			if (!icons.ContainsKey(key))
 			{
-				small.Images.Add(ExtractIcon.GetIcon(path, true));
-				if (large != null) large.Images.Add(ExtractIcon.GetIcon(path, false));
-				icons[key] = small.Images.Count - 1;
+				icons[key] = ei.GetIcon(path, false, false, small);
+				if (large != null) ei.GetIcon(path, true, false, large);
 			}
 			return (int)icons[key];
 		}

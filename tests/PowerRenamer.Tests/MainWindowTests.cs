@@ -488,11 +488,7 @@ namespace PowerRenamer.Tests
 			}, () => Ui.Menu(form, "About").PerformClick());
 			Assert.Equal("Version " + typeof(Form1).Assembly.GetName().Version, version);
 
-			string log = Path.GetFullPath("help-viewer.log");
-			File.Delete(log);
-			Ui.Menu(form, "Contents and Index").PerformClick();
-			for (int i = 0; i < 100 && !File.Exists(log); i++) Ui.Pump(20);
-			Assert.Equal("PowerRenamer.chm::/Introduction.htm", File.ReadAllText(log).Trim());
+			Assert.Equal("PowerRenamer.chm::/Introduction.htm", Ui.HelpAsked(form));
 			// The desktop that would open web links and files is missing here: the program says so.
 			Assert.Contains("A Problem Occurred", Ui.Answer("OK", () => Ui.Menu(form, "Visit Website").PerformClick()));
 			Files(form).Items[0].Selected = true;

@@ -339,11 +339,7 @@ namespace PowerRenamer.Tests
 			}, () => { tagger.Show(); Ui.Pump(300); });
 			Assert.Equal("Tip of the day..", seen.Trim());
 			Assert.Equal("About PowerRenamer", Ui.Answer("OK", () => Ui.Menu(tagger, "About").PerformClick()).Trim());
-			string log = Path.GetFullPath("help-viewer.log");
-			File.Delete(log);
-			Ui.Menu(tagger, "Contents and Index").PerformClick();
-			for (int i = 0; i < 100 && !File.Exists(log); i++) Ui.Pump(20);
-			Assert.Equal("PowerRenamer.chm::/Introduction.htm", File.ReadAllText(log).Trim());
+			Assert.Equal("PowerRenamer.chm::/Introduction.htm", Ui.HelpAsked(tagger));
 
 			tagger.Bounds = new System.Drawing.Rectangle(20, 30, 820, 560);
 			Ui.Pump(50);

@@ -89,6 +89,18 @@ namespace PowerRenamer.Tests
 			return tagger;
 		}
 
+		/// <summary>
+		/// What the help viewer stand-in was asked to show after Help > Contents and Index.
+		/// </summary>
+		public static string HelpAsked(Form form)
+		{
+			string log = Path.GetFullPath("help-viewer.log");
+			File.Delete(log);
+			Menu(form, "Contents and Index").PerformClick();
+			for (int i = 0; i < 100 && !File.Exists(log); i++) Pump(20);
+			return File.ReadAllText(log).Trim();
+		}
+
 		public static T Find<T>(Control root, string name) where T : Control
 		{
 			return (T)root.Controls.Find(name, true).Single();
