@@ -20,7 +20,6 @@ namespace PowerRenamer
 		private Control controlToHide;
 		private int animationDelay = 20;
 		private int animationStep = 20;
-		private bool expandParentForm;
 		private VisualStyles visualStyle = VisualStyles.DoubleDots;
 		private bool collapsed;
 		private int expandedSize;
@@ -35,10 +34,9 @@ namespace PowerRenamer
 		public int AnimationDelay { get { return animationDelay; } set { animationDelay = value; } }
 		public int AnimationStep { get { return animationStep; } set { animationStep = value; } }
 		/// <summary>
-		/// When true the form shrinks and grows by the hidden control's size, so the other panels
-		/// keep theirs.
+		/// Set by the designer code; the form keeps its size either way.
 		/// </summary>
-		public bool ExpandParentForm { get { return expandParentForm; } set { expandParentForm = value; } }
+		public bool ExpandParentForm { get; set; }
 		public VisualStyles VisualStyle { get { return visualStyle; } set { visualStyle = value; Invalidate(); } }
 
 		private bool Vertical { get { return Dock == DockStyle.Left || Dock == DockStyle.Right; } }
@@ -75,11 +73,6 @@ namespace PowerRenamer
 			int size = ControlSize;
 			int next = collapsed ? Math.Max(target, size - animationStep) : Math.Min(target, size + animationStep);
 			ControlSize = next;
-			if (expandParentForm && FindForm() != null)
-			{
-				Form form = FindForm();
-				if (Vertical) form.Width += next - size; else form.Height += next - size;
-			}
 			if (next == target)
 			{
 				animationTimer.Enabled = false;

@@ -675,8 +675,6 @@ namespace PowerRenamer
 			FileAttributes filesAttributes  = CreateFileAttributes();
 			DirectoryInfo info = new DirectoryInfo(path);
 
-			// Only attributes are applied during the walk. The timestamp pickers are not read
-			// here.
 			RecurseSubFolders(info, folderAttributes, filesAttributes);
 		}
 
@@ -692,6 +690,7 @@ namespace PowerRenamer
 			{
 				if(changeAttributes.Checked)
 					parent.Attributes = da;
+				SetTimestamps(parent);
 			}
 			// Files and Folders-and-Files both reach here.
 			if(mode != Mode.Folders)
@@ -702,6 +701,7 @@ namespace PowerRenamer
 				{
 					if(changeAttributes.Checked)
 						file.Attributes = fa;
+					SetTimestamps(file);
 				}
 			}
 
@@ -712,6 +712,26 @@ namespace PowerRenamer
 					RecurseSubFolders(child,da,fa);
 				}
 			}
+		}
+
+		/// <summary>
+		/// With Change Timestamps checked, gives the item each checked date: its date picker's
+		/// date with its time picker's time, joined as the main window's RenameFiles joins them.
+		/// </summary>
+		private void SetTimestamps(FileSystemInfo item)
+		{
+			if(!checkBoxTimestamps.Checked)
+				return;
+			// A read-only item rejects new times, so its attributes are cleared and put back.
+			FileAttributes attributes = item.Attributes;
+			item.Attributes = FileAttributes.Normal;
+			if(changeCreated.Checked)
+				item.CreationTime = DateTime.Parse(createdDate.Value.Date.ToLongDateString() + " " + createdTime.Value.TimeOfDay.ToString());
+			if(changeModified.Checked)
+				item.LastWriteTime = DateTime.Parse(modifiedDate.Value.Date.ToLongDateString() + " " + modifiedTime.Value.TimeOfDay.ToString());
+			if(changeAccessed.Checked)
+				item.LastAccessTime = DateTime.Parse(accessedDate.Value.Date.ToLongDateString() + " " + accessedTime.Value.TimeOfDay.ToString());
+			item.Attributes = attributes;
 		}
 
 		/// <summary>

@@ -83,8 +83,8 @@ namespace PowerRenamer
 			filenamesWereChanged =false;
 			timestampsWereChanged = false;
 			attributesWereChanged = false;
-			// Undo arrays have one slot per checked item. undoCount says how many slots are
-			// filled.
+			// Undo arrays have room for every checked item; each filled slot belongs to one file
+			// (old name, new name, attributes, dates). undoCount says how many slots are filled.
 			originalFileName = new String[files.CheckedItems.Count];
 			newFileName = new String[files.CheckedItems.Count];
 			originalFileAttributes = new FileAttributes[files.CheckedItems.Count];
@@ -239,10 +239,6 @@ namespace PowerRenamer
 			//check if we are changing attributes and then change them for each file!
 			if (this.changeAccessed.Checked || this.changeAttributes.Checked || this.changeCreated.Checked || this.changeModified.Checked)
 			{
-				// undoCount restarts here and counts every checked file. Slots for dates and
-				// attributes follow the order of the checked items.
-				undoCount=0;
-
 				if (this.changeAttributes.Checked)
 				{
 					attributesWereChanged = true;
@@ -261,10 +257,20 @@ namespace PowerRenamer
 							// Attributes are read from the target folder by the new name, because
 							// the rename passes have already finished.
 							FileInfo thisFile = new FileInfo(this.targetFolder + f);
+							// A renamed file keeps the slot the rename pass gave it; a file that
+							// kept its name takes the next one once its attributes can be read. A
+							// copy run keeps only its copies in the slots, for undo to delete.
+							int slot = Array.IndexOf(newFileName, f, 0, undoCount);
+							if (slot < 0) slot = undoCount;
 							
 							//get the original file attributes for undo
-							originalFileAttributes[undoCount] = thisFile.Attributes;
-							originalFileName[undoCount] = li.SubItems[1].Text;
+							originalFileAttributes[slot] = thisFile.Attributes;
+							if (slot == undoCount && filesWereMoved)
+							{
+								originalFileName[slot] = li.SubItems[1].Text;
+								newFileName[slot] = f;
+								undoCount++;
+							}
 
 							if (this.changeAttributes.Checked)
 							{
@@ -319,9 +325,9 @@ namespace PowerRenamer
 							thisFile.Attributes = FileAttributes.Normal;
 
 							//store this for undo
-							originalCreatedDate[undoCount] = thisFile.CreationTime;
-							originalModifiedDate[undoCount] = thisFile.LastWriteTime;
-							originalAccessedDate[undoCount] = thisFile.LastAccessTime;
+							originalCreatedDate[slot] = thisFile.CreationTime;
+							originalModifiedDate[slot] = thisFile.LastWriteTime;
+							originalAccessedDate[slot] = thisFile.LastAccessTime;
 
 							//change the file dates
 							if (this.changeCreated.Checked)
@@ -356,7 +362,6 @@ namespace PowerRenamer
 						progress = (int)(filesAttributesChanged/(double)filesToRename*100);
 						StatusWindow.progressAttributes.Value = progress;
 						StatusWindow.Text = "Changing Attributes: " + filesAttributesChanged.ToString()  + " / " + filesToRename.ToString();
-						undoCount++;
 					}
 				}
 

@@ -236,7 +236,10 @@ namespace PowerRenamer
 			frm.ShowDialog();
 			closeWindow = !frm.returnToPowerRenamer;
 			if ( closeWindow ) {
-				this.Close();
+				// After a "-tagger" start this runs inside Form1_Load, before Application.Run
+				// shows the window; Mono fails to show a window closed there, so the close waits
+				// for the message loop.
+				this.BeginInvoke(new MethodInvoker(this.Close));
 			} else {
 				this.Visible = true;
 			}

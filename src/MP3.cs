@@ -220,6 +220,10 @@ namespace PowerRenamer
                                 case "TRCK":
                                     	info.TrackNumber = value;
                                     	break;
+                                case "TYE":
+                                case "TYER":
+                                    	info.Year = value;
+                                    	break;
                                 case "COM":
                                 case "COMM":
                                     	info.Comment = value;

@@ -25,10 +25,10 @@ namespace Shell32
 		private static ExtractIcons ei = new ExtractIcons();
 
 		/// <summary>
-		/// Lists the folder's files (and its folders when showFolders) in the main window's
-		/// columns: new name, name, size, type, created, modified, accessed, attributes. Fills
-		/// fileTypes with "All", each extension found and "(none)", and fileTypes2 with the same
-		/// extensions.
+		/// Lists the folder's files (never its folders: every caller passes showFolders false) in
+		/// the main window's columns: new name, name, size, type, created, modified, accessed,
+		/// attributes. Fills fileTypes with "All", each extension found and "(none)", and
+		/// fileTypes2 with the same extensions.
 		/// </summary>
 		public void ListFiles(ListView files, string folder, ImageList small, ImageList large, bool showFolders,
 			CheckedListBox fileTypes, CheckedListBox fileTypes2)
@@ -43,14 +43,6 @@ namespace Shell32
 			DirectoryInfo dir = new DirectoryInfo(folder);
 			if (dir.Exists)
 			{
-				if (showFolders)
-				{
-					foreach (DirectoryInfo sub in Sorted(dir.GetDirectories()))
-					{
-						if (!Hidden(sub.Attributes))
-							files.Items.Add(CreateRow(sub, "", "File Folder", IconIndex(sub.FullName, "\\", icons, small, large)));
-					}
-				}
 				foreach (FileInfo file in Sorted(dir.GetFiles()))
 				{
 					if (Hidden(file.Attributes)) continue;

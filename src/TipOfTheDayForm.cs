@@ -228,9 +228,9 @@ namespace PowerRenamer
 					i++;
 				}
 				reader.Close();
-				// Past the end, the tips wrap to the first one. The recursion stops because a
-				// tipNumber of 0 can never exceed the line count.
-				if(tipNumber>i)
+				// At or past the end, the tips wrap to the first one. The recursion stops because
+				// a tipNumber of 0 is inside any file that has a line; an empty file shows none.
+				if(tipNumber>=i && i>0)
 				{
 					tipNumber = 0;
 					DisplayTip();

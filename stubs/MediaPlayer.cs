@@ -1,13 +1,13 @@
 // Stand-in for the audio/video player device the Multimedia Viewer plays through. This machine
-// has no sound or video output: the stand-in opens the file it is given (holding it open, as a
-// playing file is held), knows what it is playing, and stops, which closes the file.
+// has no sound or video output: the stand-in checks that the file it is given opens, closes it
+// again (so the file can be renamed or tagged while it "plays"), knows what it is playing, and
+// stops.
 using System.IO;
 
 namespace PowerRenamer
 {
 	public class MediaPlayer
 	{
-		private FileStream stream;
 		private string url = "";
 
 		/// <summary>
@@ -20,20 +20,18 @@ namespace PowerRenamer
 
 		public bool Playing
 		{
-			get { return stream != null; }
+			get { return url.Length != 0; }
 		}
 
 		public void Play(string path)
 		{
 			Stop();
-			stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+			new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read).Close();
 			url = path;
 		}
 
 		public void Stop()
 		{
-			if (stream != null) stream.Close();
-			stream = null;
 			url = "";
 		}
 	}

@@ -522,8 +522,8 @@ namespace PowerRenamer.UI
 									"",
 									"File Folder",
 									folderItem.CreationTime.ToShortDateString() + " " + folderItem.CreationTime.ToShortTimeString(),
-									folderItem.LastWriteTime.ToShortDateString() + " " + folderItem.LastWriteTime.ToShortTimeString(),
 									folderItem.LastAccessTime.ToShortDateString() + " " + folderItem.LastAccessTime.ToShortTimeString(),
+									folderItem.LastWriteTime.ToShortDateString() + " " + folderItem.LastWriteTime.ToShortTimeString(),
 									folderItem.Attributes.ToString(),
 									folderItem.FullName
 								) );
@@ -650,8 +650,8 @@ namespace PowerRenamer.UI
 					BytesToKB( item.Length ),
 					fileType,
 					item.CreationTime.ToShortDateString() + " " + item.CreationTime.ToShortTimeString(),
-					item.LastWriteTime.ToShortDateString() + " " + item.LastWriteTime.ToShortTimeString(),
 					item.LastAccessTime.ToShortDateString() + " " + item.LastAccessTime.ToShortTimeString(),
+					item.LastWriteTime.ToShortDateString() + " " + item.LastWriteTime.ToShortTimeString(),
 					item.Attributes.ToString(),
 					item.FullName
 				) );

@@ -21,6 +21,8 @@ namespace PowerRenamer.Tests
 			string root = Ui.NewFolder("top.txt");
 			Directory.CreateDirectory(Path.Combine(root, "sub"));
 			File.WriteAllText(Path.Combine(root, "sub", "deep.txt"), "deep");
+			File.SetLastWriteTime(Path.Combine(root, "top.txt"), new System.DateTime(2020, 1, 2));
+			File.SetLastAccessTime(Path.Combine(root, "top.txt"), new System.DateTime(2021, 3, 4));
 			using (FolderAttributesForm form = new FolderAttributesForm(root))
 			{
 				form.Show();
@@ -33,6 +35,12 @@ namespace PowerRenamer.Tests
 				Assert.Equal(new[] { "sub", "top.txt" }, Listed(form));
 				FilesListViewItem top = (FilesListViewItem)Ui.Find<FilesListView>(form, "listView").Items[1];
 				Assert.Equal(File.GetAttributes(Path.Combine(root, "top.txt")).ToString(), top.SubItems[4].Text);
+				// Each date shows under its own column.
+				foreach (ColumnHeader column in top.ListView.Columns)
+				{
+					if (column.Text == "Date Modified") Assert.StartsWith(new System.DateTime(2020, 1, 2).ToShortDateString(), top.SubItems[column.Index].Text);
+					if (column.Text == "Date Accessed") Assert.StartsWith(new System.DateTime(2021, 3, 4).ToShortDateString(), top.SubItems[column.Index].Text);
+				}
 
 				// Activating a folder row opens it; History goes back; Up One Level goes to the parent.
 				FilesListView list = Ui.Find<FilesListView>(form, "listView");
@@ -84,10 +92,15 @@ namespace PowerRenamer.Tests
 					Ui.Find<ComboBox>(form, "comboBoxApplyTo").SelectedIndex = mode;
 					Ui.Find<CheckBox>(form, "changeAttributes").Checked = true;
 					Ui.Find<CheckBox>(form, "readOnly").Checked = true;
+					// Timestamps go to the same items.
+					Ui.Find<CheckBox>(form, "checkBoxTimestamps").Checked = true;
+					Ui.Find<CheckBox>(form, "changeModified").Checked = true;
+					Ui.Find<DateTimePicker>(form, "modifiedDate").Value = new System.DateTime(2003, 4, 5);
 					Ui.Find<Button>(form, "buttonOK").PerformClick();
 				}
-				bool folderSet = (File.GetAttributes(root) & FileAttributes.ReadOnly) != 0;
-				bool fileSet = (File.GetAttributes(Path.Combine(root, "file.txt")) & FileAttributes.ReadOnly) != 0;
+				bool folderSet = (File.GetAttributes(root) & FileAttributes.ReadOnly) != 0 && Directory.GetLastWriteTime(root).Year == 2003;
+				bool fileSet = (File.GetAttributes(Path.Combine(root, "file.txt")) & FileAttributes.ReadOnly) != 0
+					&& File.GetLastWriteTime(Path.Combine(root, "file.txt")).Year == 2003;
 				Assert.Equal(modes[mode] + " " + (mode != 1) + " " + (mode != 0), modes[mode] + " " + folderSet + " " + fileSet);
 				// Without Include subfolders the walk stays in the folder opened.
 				Assert.True((File.GetAttributes(Path.Combine(root, "sub")) & FileAttributes.ReadOnly) == 0);

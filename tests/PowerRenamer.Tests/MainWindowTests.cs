@@ -203,12 +203,12 @@ namespace PowerRenamer.Tests
 		[Fact]
 		public void RenameThenUndoPutsNamesAttributesAndTimesBack()
 		{
-			string folder = Ui.NewFolder("a.txt", "b.txt", "keep.log");
+			// 1.log keeps its name and comes first, so undo must pair each file's names and dates.
+			string folder = Ui.NewFolder("1.log", "a.txt", "b.txt");
 			DateTime before = File.GetLastWriteTime(Path.Combine(folder, "a.txt"));
 			using (Form1 form = Ui.StartMainWindow(folder))
 			{
-				Files(form).Items[0].Checked = true;
-				Files(form).Items[1].Checked = true;
+				TickAll(form);
 				Check(form, "renameFiles", true);
 				// Swapping two names goes through RenameTemp.
 				Type(form, "replace", "a");
@@ -221,25 +221,29 @@ namespace PowerRenamer.Tests
 				Check(form, "changeModified", true);
 				Ui.Find<DateTimePicker>(form, "modifiedDate").Value = new DateTime(2001, 2, 3);
 				Preview(form);
-				Assert.Equal(new[] { "a2.txt", "a.txt", "keep.log" }, NewNames(form));
+				Assert.Equal(new[] { "1.log", "a2.txt", "a.txt" }, NewNames(form));
 
 				string asked = Ui.Answer("Yes", () => Ui.Find<Button>(form, "buttonRename").PerformClick());
 				Assert.Contains("Confirm file changes", asked);
-				Assert.Equal(new[] { "a.txt", "a2.txt", "keep.log" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+				Assert.Equal(new[] { "1.log", "a.txt", "a2.txt" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
 				Assert.Equal("b.txt", File.ReadAllText(Path.Combine(folder, "a.txt")));
 				Assert.Equal("a.txt", File.ReadAllText(Path.Combine(folder, "a2.txt")));
 				Assert.True((File.GetAttributes(Path.Combine(folder, "a2.txt")) & FileAttributes.ReadOnly) != 0);
 				Assert.Equal(2001, File.GetLastWriteTime(Path.Combine(folder, "a2.txt")).Year);
 				Assert.False(Directory.Exists(Path.Combine(folder, "RenameTemp")));
-				Assert.Equal(new[] { "a.txt", "a2.txt", "keep.log" }, Files(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+				Assert.Equal(new[] { "1.log", "a.txt", "a2.txt" }, Files(form).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
 
 				Button undo = Ui.Find<Button>(form, "buttonUndo");
 				Assert.True(undo.Enabled);
-				Ui.Answer("OK", () => undo.PerformClick());
+				Assert.Equal("", Ui.Answer("OK", () => undo.PerformClick()));
 				Assert.Equal("a.txt", File.ReadAllText(Path.Combine(folder, "a.txt")));
 				Assert.Equal("b.txt", File.ReadAllText(Path.Combine(folder, "b.txt")));
-				Assert.True(Math.Abs((before - File.GetLastWriteTime(Path.Combine(folder, "a.txt"))).TotalSeconds) < 1);
-				Assert.True((File.GetAttributes(Path.Combine(folder, "a.txt")) & FileAttributes.ReadOnly) == 0);
+				Assert.Equal(new[] { "1.log", "a.txt", "b.txt" }, Directory.GetFileSystemEntries(folder).Select(Path.GetFileName).OrderBy(n => n));
+				foreach (string name in new[] { "1.log", "a.txt", "b.txt" })
+				{
+					Assert.True(Math.Abs((before - File.GetLastWriteTime(Path.Combine(folder, name))).TotalSeconds) < 1);
+					Assert.True((File.GetAttributes(Path.Combine(folder, name)) & FileAttributes.ReadOnly) == 0);
+				}
 				Assert.False(undo.Enabled);
 			}
 		}
@@ -464,8 +468,9 @@ namespace PowerRenamer.Tests
 			string folder = Ui.NewFolder("a.txt");
 			Microsoft.Win32.RegistryKey settings = Ui.Settings();
 			settings.SetValue("ShowTips", true);
-			settings.SetValue("LastTip", 2);
 			string[] tips = File.ReadAllLines("Tips.txt");
+			// Next at the last tip wraps to the first.
+			settings.SetValue("LastTip", tips.Length - 1);
 			string first = "", next = "";
 			Form1 form = new Form1(new string[] { folder });
 			string seen = Ui.OnModal(delegate(Form tip)
@@ -477,8 +482,8 @@ namespace PowerRenamer.Tests
 				Ui.Press(tip, "Close");
 			}, () => { form.Show(); Ui.Pump(300); });
 			Assert.Equal("Tip of the day..", seen.Trim());
-			Assert.Equal(tips[2], first);
-			Assert.Equal(tips[3], next);
+			Assert.Equal(tips[tips.Length - 1], first);
+			Assert.Equal(tips[0], next);
 
 			string version = "";
 			Ui.OnModal(delegate(Form about)

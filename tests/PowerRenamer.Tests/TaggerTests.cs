@@ -41,7 +41,7 @@ namespace PowerRenamer.Tests
 				Assert.Equal(3, List(tagger).Items.Count);
 				Assert.Equal("01 - Band - First Song.mp3", List(tagger).Items[0].Text);
 				Assert.Equal("Old Artist|Old Title|Old Album|1999|3|Rock|", Row(tagger, 0));
-				Assert.StartsWith("V2 Artist|V2 Title|", Row(tagger, 1));
+				Assert.StartsWith("V2 Artist|V2 Title||2003|", Row(tagger, 1));
 				Assert.Equal("3 mp3 files in folder, 0 marked for tag editing", Ui.Find<StatusBar>(tagger, "statusBar1").Panels[0].Text);
 			}
 		}
@@ -183,7 +183,7 @@ namespace PowerRenamer.Tests
 				list.Items[1].Selected = true;
 				Ui.Menu(tagger, "Lock ID3 Info").PerformClick();
 				Tick(tagger, 1);
-				Assert.StartsWith("V2 Artist|V2 Title|", Row(tagger, 1));
+				Assert.StartsWith("V2 Artist|V2 Title||2003|", Row(tagger, 1));
 				Ui.Menu(tagger, "Unlock ID3 Info").PerformClick();
 				Assert.Equal(1, list.Items[1].ImageIndex);
 				Assert.StartsWith("02|Band|Second Song|", Row(tagger, 1));
@@ -223,19 +223,24 @@ namespace PowerRenamer.Tests
 			{
 				ListView list = List(tagger);
 				list.Items[0].Selected = true;
-				Assert.True(Ui.Menu(tagger, "Edit ID3 Tag").Enabled);
-				Ui.OnModal(delegate(Form edit)
-				{
-					Ui.Find<TextBox>(edit, "artist").Text = "Edited";
-					Ui.Press(edit, "Save");
-				}, () => Ui.Menu(tagger, "Edit ID3 Tag").PerformClick());
-				Assert.Equal("Edited", ID3Reader.GetFileInfo(Path.Combine(folder, "01 - Band - First Song.mp3")).Artist);
-				Ui.Pump(700);
-				Assert.StartsWith("Edited|Old Title|", Row(tagger, 0));
-
 				Ui.Menu(tagger, "Play with the Multimedia Viewer").PerformClick();
 				Form viewer = tagger.OwnedForms.Single(f => f is ImageViewerForm);
 				Assert.Equal("Playing: 01 - Band - First Song.mp3", Ui.Find<Label>(viewer, "labelStatus").Text);
+
+				// The playing file can be tagged.
+				Assert.True(Ui.Menu(tagger, "Edit ID3 Tag").Enabled);
+				string seen = Ui.OnModal(delegate(Form box)
+				{
+					if (!(box is EditID3TagForm)) { Ui.Press(box, "OK"); return; }
+					Ui.Find<TextBox>(box, "artist").Text = "Edited";
+					Ui.Press(box, "Save");
+					// A failed save leaves the dialog open.
+					if (box.DialogResult != DialogResult.OK) Ui.Press(box, "Cancel");
+				}, () => Ui.Menu(tagger, "Edit ID3 Tag").PerformClick());
+				Assert.Equal("Edit ID3 Tag", seen.Trim());
+				Assert.Equal("Edited", ID3Reader.GetFileInfo(Path.Combine(folder, "01 - Band - First Song.mp3")).Artist);
+				Ui.Pump(700);
+				Assert.StartsWith("Edited|Old Title|", Row(tagger, 0));
 				list.Items[0].Selected = false;
 				list.Items[2].Selected = true;
 				Assert.Equal("Playing: 03 - Band - Third Song.mp3", Ui.Find<Label>(viewer, "labelStatus").Text);
@@ -272,6 +277,10 @@ namespace PowerRenamer.Tests
 			Assert.Equal("MP3 Tagger", opened.Trim());
 			Assert.True(started.Visible);
 			started.Close();
+
+			// Started as Main starts it, leaving the tagger ends Application.Run normally.
+			Ui.Settings();
+			Ui.OnModal(tagger => Ui.Menu(tagger, "Exit").PerformClick(), () => Application.Run(new Form1(new string[] { "-tagger" })));
 		}
 
 		[Fact]

@@ -26,10 +26,12 @@ namespace PowerRenamer.Tests
 		}
 
 		/// <summary>
-		/// Settings the program reads at start; tips off, so no modal tip stops a test.
+		/// Settings the program reads at start; tips off in both windows, so no modal tip stops a
+		/// test.
 		/// </summary>
 		public static RegistryKey Settings()
 		{
+			Registry.CurrentUser.CreateSubKey(@"Software\PowerRenamer\MP3Tagger\").SetValue("ShowTips", false);
 			RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\PowerRenamer\");
 			key.SetValue("ShowTips", false);
 			return key;
@@ -62,12 +64,12 @@ namespace PowerRenamer.Tests
 
 
 		/// <summary>
-		/// An MP3 file that starts with an ID3v2.3 tag holding a title and an artist.
+		/// An MP3 file that starts with an ID3v2.3 tag holding a title, an artist and the year 2003.
 		/// </summary>
 		public static void WriteV2TaggedMp3(string path, string title, string artist)
 		{
 			System.Collections.Generic.List<byte> frames = new System.Collections.Generic.List<byte>();
-			foreach (string[] frame in new[] { new[] { "TIT2", title }, new[] { "TPE1", artist } })
+			foreach (string[] frame in new[] { new[] { "TIT2", title }, new[] { "TPE1", artist }, new[] { "TYER", "2003" } })
 			{
 				byte[] data = System.Text.Encoding.ASCII.GetBytes("\0" + frame[1]);
 				frames.AddRange(System.Text.Encoding.ASCII.GetBytes(frame[0]));
@@ -81,7 +83,6 @@ namespace PowerRenamer.Tests
 		public static MP3TaggerForm StartTagger(string folder)
 		{
 			Settings();
-			Registry.CurrentUser.CreateSubKey(@"Software\PowerRenamer\MP3Tagger\").SetValue("ShowTips", false);
 			MP3TaggerForm tagger = new MP3TaggerForm();
 			tagger.startupFolder = folder;
 			tagger.Show();
