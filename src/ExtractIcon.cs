@@ -28,9 +28,9 @@ namespace PowerRenamer
 			public IntPtr hIcon;
 			public int    iIcon; 
 			public uint   dwAttributes;
-			[MarshalAs(UnmanagedType.LPStr)]
+			[MarshalAs(UnmanagedType.ByValTStr, SizeConst=260)]
 			public string szDisplayName;
-			[MarshalAs(UnmanagedType.LPStr)]
+			[MarshalAs(UnmanagedType.ByValTStr, SizeConst=80)]
 			public string szTypeName;
 		};
 
@@ -126,9 +126,9 @@ namespace PowerRenamer
 			int cbFileInfo= Marshal.SizeOf(info);
 			SHGFI flags= SHGFI.SHGFI_SYSICONINDEX|SHGFI.SHGFI_SMALLICON;
 
-			// The returned value is the handle of the shared small system image list; the path
-			// used here only has to resolve to some item.
-			IntPtr hImgSmall= SHGetFileInfo("c:\\",256,out info,(uint)cbFileInfo,flags);
+			// The returned value is the handle of the shared small system image list, and iIcon
+			// the index of the path's icon in it.
+			IntPtr hImgSmall= SHGetFileInfo(strPath,256,out info,(uint)cbFileInfo,flags);
 			IntPtr icon;
 
 			// Every image in the system list is copied into imgList, so the returned iIcon index
@@ -137,7 +137,8 @@ namespace PowerRenamer
 			for(int j=0;j<i;j++)
 			{
 				icon=ImageList_GetIcon(hImgSmall,j,0);
-				imgList.Images.Add(Icon.FromHandle(icon));
+				imgList.Images.Add((Icon)Icon.FromHandle(icon).Clone());
+				User32.DestroyIcon(icon);
 			}
 			return (info.iIcon);
 		}

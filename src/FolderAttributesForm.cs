@@ -675,13 +675,20 @@ namespace PowerRenamer
 			FileAttributes filesAttributes  = CreateFileAttributes();
 			DirectoryInfo info = new DirectoryInfo(path);
 
-			RecurseSubFolders(info, folderAttributes, filesAttributes);
+			try
+			{
+				RecurseSubFolders(info, folderAttributes, filesAttributes);
+			}
+			catch(Exception ex)
+			{
+				MessageBox.Show("Not every item could be changed.\nThe error reported was:\n" + ex.Message);
+			}
 		}
 
 		/// <summary>
 		/// Walks one folder and, when Include subfolders is checked, recurses into every child. The
 		/// recursion depth equals the depth of the tree. An I/O or access exception on any folder
-		/// leaves the click handler with earlier items already changed.
+		/// ends the walk, with earlier items already changed; the OK handler reports it.
 		/// </summary>
 		private void RecurseSubFolders(DirectoryInfo parent, FileAttributes da, FileAttributes fa)
 		{

@@ -288,8 +288,12 @@ namespace PowerRenamer
 		{
 			// Setting Text here raises this handler again, but the second call already finds the
 			// dot and does not recurse further.
+			// The caret is put back at the end, so typing goes on after the added dot.
 			if (!this.changeExtensionsTo.Text.StartsWith(".")) 
+			{
 				this.changeExtensionsTo.Text = "." +  this.changeExtensionsTo.Text;
+				this.changeExtensionsTo.SelectionStart = this.changeExtensionsTo.Text.Length;
+			}
 			PreviewFileNames(null, null);
 		}
 
@@ -330,6 +334,7 @@ namespace PowerRenamer
 		{
 			AboutForm af = new AboutForm();
 			af.ShowDialog();
+			af.Dispose();
 		}
 		
 		private void changeModified_CheckedChanged(object sender, EventArgs e)
@@ -539,11 +544,11 @@ namespace PowerRenamer
 					if (filename.Length >= 1) filename = filename.Remove(filename.Length - 1, 1);
 					string filenamePreChange = filename;
 					string extensionPreChange = extension;
-					// A name with no dot, such as "README", yields an empty filename. The single
-					// part is then moved into filename, the extension is left empty, and the
-					// pre-change extension is recorded as "(none)" so it matches the "(none)"
-					// entry in the file type list.
-					if (filename.Length == 0)
+					// A name with no dot, such as "README", yields a single part. It is then
+					// moved into filename, the extension is left empty, and the pre-change
+					// extension is recorded as "(none)" so it matches the "(none)" entry in the
+					// file type list. A name such as ".profile" keeps its dot as its extension.
+					if (split.Length == 1)
 					{
 						filename = extension.Remove(0, 1);
 						extension = "";
@@ -715,10 +720,10 @@ namespace PowerRenamer
 						newNamesNeeded = true;
 					}
 
-					// nameChanged is recomputed from the final text. A rule that produces the
-					// original name, or only an extension change, then counts as unchanged for
-					// colouring and for the count.
-					if (files.Items[itemNumber].SubItems[1].Text != filename + extension)
+					// nameChanged is recomputed from the final name, without its extension. A rule
+					// that produces the original name, or only an extension change, then counts as
+					// unchanged for colouring and for the count.
+					if (filenamePreChange != filename)
 					{
 						nameChanged = true;
 					}

@@ -493,6 +493,7 @@ namespace PowerRenamer
 				pr.SetValue("ShowWizardOnStartup",this.showWizardOnStartup);
 				pr.SetValue("ProtectSystemFiles",this.protectedMode);
 				pr.SetValue("ShowTips",this.showTips);
+				pr.Close();
 			}
 			catch
 			{
@@ -734,9 +735,9 @@ namespace PowerRenamer
 					//delete temp folder
 					try
 					{
-						// This delete is recursive, so any files that failed to move back are
-						// deleted with the folder.
-						Directory.Delete(this.undoPath + "RenameTemp" , true);
+						// The folder is deleted only when empty, so a file that failed to move back
+						// stays in it.
+						Directory.Delete(this.undoPath + "RenameTemp" , false);
 					}
 					catch
 					{
@@ -895,7 +896,8 @@ namespace PowerRenamer
 					li.Checked = true;
 					int pos = li.Text.LastIndexOf(".");				
 					int Length = li.Text.Length - pos;
-					string ext = li.Text.Substring( pos, Length);
+					// A name without a dot has the "(none)" entry of the file type lists.
+					string ext = pos < 0 ? "(none)" : li.Text.Substring( pos, Length);
 					if (ext.ToLower(CultureInfo.InvariantCulture)!=".mp3")
 					{
 						// Extensions are kept as a comma-separated list, and each one is added

@@ -247,6 +247,7 @@ namespace PowerRenamer
 			{
 				return prvOK;
 			}
+			set { prvOK = value; }
 		}
 		public override bool Update
 		{
@@ -254,6 +255,7 @@ namespace PowerRenamer
 			{
 				return prvUpdate;
 			}
+			set { prvUpdate = value; }
 		}
 		public override bool HasBeenChecked
 		{
@@ -261,6 +263,7 @@ namespace PowerRenamer
 			{
 				return prvHasBeenChecked;
 			}
+			set { prvHasBeenChecked = value; }
 		}
 
 		public override int Version
@@ -276,6 +279,7 @@ namespace PowerRenamer
 			{
 				return prvSongTitle;
 			}
+			set { prvSongTitle = value; }
 		}
 		public override string Artist 
 		{
@@ -283,6 +287,7 @@ namespace PowerRenamer
 			{
 				return prvArtist;
 			}
+			set { prvArtist = value; }
 		}
 		public override string Year 
 		{
@@ -290,6 +295,7 @@ namespace PowerRenamer
 			{
 				return prvYear;
 			}
+			set { prvYear = value; }
 		}
 		public override string Album 
 		{
@@ -297,6 +303,7 @@ namespace PowerRenamer
 			{
 				return prvAlbum;
 			}
+			set { prvAlbum = value; }
 		}
 		public override string Comment 
 		{
@@ -304,6 +311,7 @@ namespace PowerRenamer
 			{
 				return prvComment;
 			}
+			set { prvComment = value; }
 		}
 		public override string Track 
 		{
@@ -311,6 +319,7 @@ namespace PowerRenamer
 			{
 				return prvTrack;
 			}
+			set { prvTrack = value; }
 		}
 		public override byte Genre 
 		{
@@ -426,6 +435,7 @@ namespace PowerRenamer
 			{
 				return prvOK;
 			}
+			set { prvOK = value; }
 		}
 		public override bool Update
 		{
@@ -433,6 +443,7 @@ namespace PowerRenamer
 			{
 				return prvUpdate;
 			}
+			set { prvUpdate = value; }
 		}
 		public override bool HasBeenChecked
 		{
@@ -440,6 +451,7 @@ namespace PowerRenamer
 			{
 				return prvHasBeenChecked;
 			}
+			set { prvHasBeenChecked = value; }
 		}
 
 		public override int Version
@@ -455,6 +467,7 @@ namespace PowerRenamer
 			{
 				return prvSongTitle;
 			}
+			set { prvSongTitle = value; }
 		}
 		public override string Artist 
 		{
@@ -462,6 +475,7 @@ namespace PowerRenamer
 			{
 				return prvArtist;
 			}
+			set { prvArtist = value; }
 		}
 		public override string Year 
 		{
@@ -469,6 +483,7 @@ namespace PowerRenamer
 			{
 				return prvYear;
 			}
+			set { prvYear = value; }
 		}
 		public override string Album 
 		{
@@ -476,6 +491,7 @@ namespace PowerRenamer
 			{
 				return prvAlbum;
 			}
+			set { prvAlbum = value; }
 		}
 		public override string Comment 
 		{
@@ -483,6 +499,7 @@ namespace PowerRenamer
 			{
 				return prvComment;
 			}
+			set { prvComment = value; }
 		}
 		public override string Track 
 		{
@@ -490,6 +507,7 @@ namespace PowerRenamer
 			{
 				return prvTrack;
 			}
+			set { prvTrack = value; }
 		}
 		public override byte Genre 
 		{
@@ -534,7 +552,8 @@ namespace PowerRenamer
 				if(GetFlag(FLAGprvEXTENDEDprvHEADER))
 				{
 					byte[] sizearr = r.ReadBytes(4);
-					int extsize = ReadSyncSafe(sizearr, 0);
+					// ID3v2.4 counts the 4 size bytes in the extended header size, ID3v2.3 does not.
+					int extsize = ReadSyncSafe(sizearr, 0) + (head[3] == 4 ? 0 : 4);
 					if(sizearr.Length < 4 || extsize < 4 || extsize > r.BaseStream.Length - r.BaseStream.Position + 4)
 					{
 						throw new IOException("Invalid ID3v2 extended header size.");
@@ -543,7 +562,7 @@ namespace PowerRenamer
 					int toread = extsize - 4;
 					ExtendedHeader = new byte[extsize];
 					Array.Copy(sizearr, 0, ExtendedHeader, 0, 4);
-					Array.Copy(r.ReadBytes(extsize), 0, ExtendedHeader, 4, toread);
+					Array.Copy(r.ReadBytes(toread), 0, ExtendedHeader, 4, toread);
 					//extended header bytes
 				}
 
@@ -552,7 +571,7 @@ namespace PowerRenamer
 				{
 					try
 					{
-						AddFrame(new ID3Frame(r));
+						AddFrame(new ID3Frame(r, head[3]));
 					}
 					catch(PaddingException padex)
 					{
@@ -620,17 +639,17 @@ namespace PowerRenamer
 		}
 
 		/// <summary>
-		/// Only IDs listed in FrameTypes are stored or counted in FramesSize. A second frame with
-		/// an ID already stored makes Hashtable.Add throw.
+		/// Every frame is counted in FramesSize, but only IDs listed in FrameTypes are stored. Of
+		/// two frames with the same ID the first is kept.
 		/// </summary>
 		protected bool AddFrame(ID3Frame frame)
 		{
 			string id = frame.ID;
-			if(FrameTypes.Instance.Contains(id))
+			int s = frame.Size;
+			FramesSize += s;
+			if(FrameTypes.Instance.Contains(id) && !FramesHash.ContainsKey(id))
 			{
 				FramesHash.Add(id, frame.Data);
-				int s = frame.Size;
-				FramesSize += s;
 				return true;
 			}
 			return false;
@@ -647,8 +666,9 @@ namespace PowerRenamer
 		protected byte[] prvid = new byte[4];
 		protected byte[] flags = new byte[2];
 		protected byte[] information;
+		protected int prvsize;
 
-		public ID3Frame(BinaryReader r)
+		public ID3Frame(BinaryReader r, byte majorVersion)
 		{
 			byte[] header = r.ReadBytes(10);
 			if(header.Length < 10)
@@ -666,9 +686,9 @@ namespace PowerRenamer
 			int ssize = 0;
 			for(int i=4; i < 8; i++)
 			{
-				// The size is read as a plain big-endian 32-bit value, not as a sync-safe one:
-				// bytes 00 00 01 00 give 256.
-				ssize = ssize << 8 | (header[i] < 0 ? (header[i] + 256) : header[i]);
+				// The size is a big-endian 32-bit value, bytes 00 00 01 00 giving 256; ID3v2.4
+				// writes it sync-safe, in 7-bit groups, where the same bytes give 128.
+				ssize = ssize << (majorVersion == 4 ? 7 : 8) | (header[i] < 0 ? (header[i] + 256) : header[i]);
 			}
 			// A size larger than the rest of the stream is rejected before allocating, so a
 			// corrupt header cannot cause a huge read.
@@ -677,6 +697,16 @@ namespace PowerRenamer
 				throw new IOException("Invalid ID3v2 frame size.");
 			}
 			information  = r.ReadBytes(ssize);
+			prvsize = ssize;
+			// A comment starts with an encoding byte, a 3-byte language and a description ended
+			// by a zero byte; only the text after them is kept.
+			int textStart = ID == "COMM" && information.Length > 4 ? Array.IndexOf(information, (byte)0, 4) + 1 : 0;
+			if(textStart > 0)
+			{
+				byte[] text = new byte[information.Length - textStart];
+				Array.Copy(information, textStart, text, 0, text.Length);
+				information = text;
+			}
 			int stripsize = 0;
 			// Two passes: the first counts the non-zero bytes so the array can be sized exactly,
 			// and the second copies them. This removes terminators and encoding bytes equal to
@@ -704,8 +734,8 @@ namespace PowerRenamer
 		{
 			get
 			{
-				// Counts the data after zero bytes were removed, plus the 10-byte header.
-				return information.Length + 10;
+				// Counts the data as read from the file, plus the 10-byte header.
+				return prvsize + 10;
 			}
 		}
 		public string ID

@@ -164,8 +164,7 @@ namespace PowerRenamer
 				case ListViewCompareType.Integer:
 					return (Convert.ToInt32(item1) - Convert.ToInt32(item2));
 				case ListViewCompareType.Float:
-					// Equal values return -1, never 0.
-					return ((Convert.ToDouble(item1) - Convert.ToDouble(item2)) > 0) ? 1 : -1;
+					return Convert.ToDouble(item1).CompareTo(Convert.ToDouble(item2));
 				case ListViewCompareType.Date:
 					return DateTime.Compare(Convert.ToDateTime(item1),Convert.ToDateTime(item2));
 				case ListViewCompareType.String:

@@ -160,7 +160,7 @@ namespace PowerRenamer
                         size[1] = (((int) b[1]) >> 2 & 0x1f) | (((int) b[0] & 0x07) << 5);
                         size[0] = (((int) b[0]) >> 3 & 0x0f);
 
-                        UInt64 tag_size=(UInt64)10 + ((UInt64) size[3]) | (((UInt64) size[2]) << 8) | (((UInt64) size[1]) << 16) | (((UInt64) size[0]) << 24);
+                        UInt64 tag_size=(UInt64)10 + (((UInt64) size[3]) | (((UInt64) size[2]) << 8) | (((UInt64) size[1]) << 16) | (((UInt64) size[0]) << 24));
 
                         Int32 tag_size_32 = Convert.ToInt32(tag_size);//tag size cast to 32bit
                         int a = 0;
@@ -270,8 +270,8 @@ namespace PowerRenamer
 			// Get original file attributes
 			System.IO.FileInfo fi = new System.IO.FileInfo(filename);
 			fileAttr = fi.Attributes;
-			// Attributes are cleared so read-only files can be written, and restored after a
-			// successful write.
+			// Attributes are cleared so read-only files can be written, and restored after the
+			// write, whether it succeeded or not.
 			fi.Attributes=System.IO.FileAttributes.Normal;
 
 			int indexGenre=0;
@@ -312,13 +312,14 @@ namespace PowerRenamer
                 catch
                 {
                     fileStream.Close();
+                    fi.Attributes=fileAttr;
                     return("Errors occurred while writing the ID3 tag in: " + filename );
                 }
                 fileStream.Close();
             } 
             catch 
             {
-                // When this path is taken the cleared file attributes are not restored.
+                fi.Attributes=fileAttr;
                 return("Unable to access the file: " + filename + "\nPlease ensure it is not read-only\nand no other programs are currently accessing the file.");
             }
 			// Reset original file attributes

@@ -78,6 +78,7 @@ namespace PowerRenamer
 				rk.SetValue("Height", dimensions.Height);
 				rk.SetValue("WindowState",(int)windowState);
 				rk.SetValue("ShowTips",showTips);
+				rk.Close();
 			} 
 			catch{}
 		}
@@ -322,9 +323,9 @@ namespace PowerRenamer
 					if (radioButtonFindTrackNumbers.Checked)
 					{
 						// Removes the piece that held the track number from the array being
-						// rebuilt. Indices shift after a removal, so counter2 can point one slot
-						// past the removed piece on later iterations. The foreach still walks the
-						// original array, since p comes from the enumerator captured at the start.
+						// rebuilt. Indices shift after a removal, so counter2 steps back one to
+						// stay in line with the pieces left. The foreach still walks the original array, since p
+						// comes from the enumerator captured at the start.
 						string[] newSlicedFileName = new string[slicedFileName.Length-1];
 						int newCounter = 0;
 						for (int newCount = 0; newCount < slicedFileName.Length; newCount++)
@@ -336,6 +337,7 @@ namespace PowerRenamer
 							}
 						}
 						slicedFileName = newSlicedFileName;
+						counter2--;
 					}
 				}
 				catch
@@ -348,8 +350,7 @@ namespace PowerRenamer
 				{
 					// Removes blank pieces, such as the empty string Split yields between two
 					// adjacent separators. It uses the same index as the track-number removal, so
-					// a piece that was both numeric and blank is not possible. A later removal can
-					// still be offset by earlier ones.
+					// a piece that was both numeric and blank is not possible.
 					string[] newSlicedFileName = new string[slicedFileName.Length-1];
 					int newCounter = 0;
 					for (int newCount = 0; newCount < slicedFileName.Length; newCount++)
@@ -361,6 +362,7 @@ namespace PowerRenamer
 						}
 					}
 					slicedFileName = newSlicedFileName;
+					counter2--;
 				}
 				counter2++;
 			}

@@ -292,6 +292,7 @@ namespace PowerRenamer
 		{
 			AboutForm about = new AboutForm();
 			about.ShowDialog();
+			about.Dispose();
 		}
 		#endregion
 

@@ -57,6 +57,7 @@ namespace PowerRenamer
 			catch{}
 
 			Rectangle r = ea.Bounds;
+			SolidBrush brush = new SolidBrush(ea.ForeColor);
 
 			try
 			{
@@ -66,11 +67,11 @@ namespace PowerRenamer
 				if(item.ImageIndex != -1)
 				{
 					imageList.Draw(ea.Graphics, r.Left, r.Top, item.ImageIndex);
-					ea.Graphics.DrawString(item.Text, ea.Font, new SolidBrush(ea.ForeColor), r.Left + sz.Width, r.Top);
+					ea.Graphics.DrawString(item.Text, ea.Font, brush, r.Left + sz.Width, r.Top);
 				}
 				else 
 				{
-					ea.Graphics.DrawString(item.Text, ea.Font, new SolidBrush(ea.ForeColor), r.Left, r.Top);
+					ea.Graphics.DrawString(item.Text, ea.Font, brush, r.Left, r.Top);
 				}
 			}
 			catch(Exception ex)
@@ -79,13 +80,14 @@ namespace PowerRenamer
 				// control's Text is shown.
 				if(ea.Index != -1)
 				{
-					ea.Graphics.DrawString(Items[ea.Index].ToString(), ea.Font, new SolidBrush(ea.ForeColor), r.Left, r.Top);
+					ea.Graphics.DrawString(Items[ea.Index].ToString(), ea.Font, brush, r.Left, r.Top);
 				}
 				else
 				{
-					ea.Graphics.DrawString(this.Text, ea.Font, new SolidBrush(ea.ForeColor), r.Left, r.Top);
+					ea.Graphics.DrawString(this.Text, ea.Font, brush, r.Left, r.Top);
 				}
 			}
+			brush.Dispose();
 			base.OnDrawItem (ea);
 		}
 		#endregion

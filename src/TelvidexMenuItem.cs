@@ -196,7 +196,7 @@ namespace PowerRenamer
 				{
 					keyCode = keyCode + "F" + checked(lowbyte - 0x70 + 1).ToString();
 				}
-				else if ((Keys)Shortcut == Keys.Delete)
+				else if ((Keys)lowbyte == Keys.Delete)
 				{
 					keyCode = keyCode + "Del";
 				}
@@ -247,7 +247,8 @@ namespace PowerRenamer
 		}
 
 		/// <summary>
-		/// The background is painted first, then the text or separator, then the icon on top.
+		/// The background is painted first, then the text or separator, then the check mark and the
+		/// icon on top.
 		/// </summary>
 		protected override void OnDrawItem(DrawItemEventArgs e)
 		{
@@ -273,6 +274,13 @@ namespace PowerRenamer
 			else
 			{
 				DrawMenuText(g, bounds, Text, shortcuttext, Enabled, toplevel, e.State);
+			}
+
+			// A checked item gets a check mark; an icon drawn over it keeps the mark's border, and
+			// a radio-check item's icon is itself the mark.
+			if (Checked && !(hasicon && RadioCheck))
+			{
+				DrawCheckmark(g, bounds, selected);
 			}
 
 			if (hasicon)

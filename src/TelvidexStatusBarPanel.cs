@@ -23,8 +23,8 @@ namespace PowerRenamer
 			g.SmoothingMode = SmoothingMode.HighQuality;
 			// Right and bottom are reduced by one so the outline fits inside the panel bounds.
 			Point[] pa = CreatePolygon(e.Bounds.X, e.Bounds.Y, checked(e.Bounds.X + e.Bounds.Width - 1), checked(e.Bounds.Y + e.Bounds.Height - 1));
-			g.FillPolygon(new SolidBrush(SystemColors.Control), pa);
-			g.DrawPolygon(new Pen(SystemColors.ControlDark), pa);
+			g.FillPolygon(SystemBrushes.Control, pa);
+			g.DrawPolygon(SystemPens.ControlDark, pa);
 		}
 
 		public virtual void DrawPanel(StatusBarDrawItemEventArgs drawEventArgs)
@@ -48,9 +48,10 @@ namespace PowerRenamer
 
 			DrawBorder(drawEventArgs);
 
-			// Text starts 5 px in and is centred vertically at the font height. For example, a 22
-			// px panel with a 13 px font gives an offset of (22 − 13) / 2 = 4 and a height of 13.
-			RectangleF tRect = new RectangleF(checked(drawEventArgs.Bounds.X + 5), checked(drawEventArgs.Bounds.Y + (drawEventArgs.Bounds.Height - drawEventArgs.Font.Height) / 2), checked(drawEventArgs.Bounds.Width - 2), (float)checked(drawEventArgs.Bounds.Height - (drawEventArgs.Bounds.Height - drawEventArgs.Font.Height)));
+			// Text starts 5 px in, ends 2 px short of the right edge and is centred vertically at
+			// the font height. For example, a 22 px panel with a 13 px font gives an offset of
+			// (22 − 13) / 2 = 4 and a height of 13.
+			RectangleF tRect = new RectangleF(checked(drawEventArgs.Bounds.X + 5), checked(drawEventArgs.Bounds.Y + (drawEventArgs.Bounds.Height - drawEventArgs.Font.Height) / 2), checked(drawEventArgs.Bounds.Width - 7), (float)checked(drawEventArgs.Bounds.Height - (drawEventArgs.Bounds.Height - drawEventArgs.Font.Height)));
 			g.DrawString(Text, drawEventArgs.Font, SystemBrushes.ControlText, tRect, sFormat);
 		}
 
@@ -60,6 +61,7 @@ namespace PowerRenamer
 			{
 				sFormat.Dispose();
 			}
+			base.Dispose(disposing);
 		}
 	}
 }

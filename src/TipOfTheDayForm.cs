@@ -196,6 +196,7 @@ namespace PowerRenamer
 			try
 			{
 				tipNumber = (int)TipOfTheDayKey.GetValue("LastTip");
+				TipOfTheDayKey.Close();
 			}
 			catch
 			{
@@ -224,6 +225,7 @@ namespace PowerRenamer
 						labelTip.Text = line;
 						RegistryKey TipOfTheDayKey = Registry.CurrentUser.CreateSubKey(@"Software\PowerRenamer\");
 						TipOfTheDayKey.SetValue("LastTip", tipNumber + 1);
+						TipOfTheDayKey.Close();
 					}
 					i++;
 				}

@@ -12,8 +12,8 @@ typedef struct {
 	void *hIcon;
 	int iIcon;
 	uint32_t dwAttributes;
-	char *szDisplayName;
-	char *szTypeName;
+	char szDisplayName[260];
+	char szTypeName[80];
 } SHFILEINFO;
 
 #define SHGFI_ICON      0x100
@@ -29,8 +29,8 @@ void *SHGetFileInfo(const char *path, uint32_t attributes, SHFILEINFO *info, uin
 	info->hIcon = NULL;
 	info->iIcon = 0;
 	info->dwAttributes = 0;
-	info->szDisplayName = NULL;
-	info->szTypeName = NULL;
+	info->szDisplayName[0] = 0;
+	info->szTypeName[0] = 0;
 	if (!(flags & SHGFI_ICON))
 		return (void *)1;
 	if (GdipCreateBitmapFromScan0(pixels, pixels, 0, PIXEL_FORMAT_32BPP_ARGB, NULL, &info->hIcon) != 0)

@@ -78,17 +78,18 @@ namespace PowerRenamer.UI
 
 		#region Initialize functions - needs to be overidden - will lockup if done in ctor
 		/// <summary>
-		/// Columns and sorter are built once the handle exists, so Show* flags must be set before
-		/// that; later changes only invalidate.
+		/// Columns and sorter are built once the first handle exists, so Show* flags must be set
+		/// before that; later changes only invalidate, and a recreated handle keeps them.
 		/// </summary>
 		protected override void OnHandleCreated(EventArgs e)
 		{
 			base.OnHandleCreated (e);
 
-	
+			if(this.columnName!=null)
+				return;
+			parentForm=this.FindForm();
 			this.InitializeColumns();
 			this.InitializeSorter();
-			parentForm=this.FindForm();
 		}
 		#endregion
 
@@ -158,8 +159,7 @@ namespace PowerRenamer.UI
 			fileListViewSorter.Enabled=true;
 			this.ColumnClick+=new ColumnClickEventHandler(fileListViewSorter.OnListViewColumnClick);
 
-			// parentForm is still null here on first creation because it is assigned after this
-			// call.
+			// parentForm is null when the list is not on a form yet.
 			if(parentForm!=null)
 				fileListViewSorter.ParentForm=parentForm;
 		}
@@ -253,6 +253,8 @@ namespace PowerRenamer.UI
 				{
 					components.Dispose();
 				}
+				filesListViewImageListSmall.Dispose();
+				filesListViewImageListLarge.Dispose();
 			}
 			base.Dispose( disposing );
 		}

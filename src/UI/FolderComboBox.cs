@@ -209,6 +209,7 @@ namespace PowerRenamer.UI
 				Size size = imageList.ImageSize ;
 				//Get the item being redrawn.
 				Rectangle bounds = ea.Bounds;
+				SolidBrush brush = new SolidBrush(ea.ForeColor);
 				item = (FolderComboBoxItem)this.Items[ea.Index];
 				//Check if there is an image to use.
 				if ( item.ImageIndex != -1 )
@@ -222,20 +223,21 @@ namespace PowerRenamer.UI
 					{
 						imageList.Draw(ea.Graphics, bounds.Left + 3, bounds.Top, item.ImageIndex);
 						if(this.displayFullPath&&Directory.Exists(item.FolderPath))
-							ea.Graphics.DrawString(item.FolderPath, ea.Font, new SolidBrush(ea.ForeColor),bounds.Left + 3 +size.Width,bounds.Top);
+							ea.Graphics.DrawString(item.FolderPath, ea.Font, brush,bounds.Left + 3 +size.Width,bounds.Top);
 						else
-							ea.Graphics.DrawString(item.Text, ea.Font, new SolidBrush(ea.ForeColor),bounds.Left + 3 +size.Width,bounds.Top);
+							ea.Graphics.DrawString(item.Text, ea.Font, brush,bounds.Left + 3 +size.Width,bounds.Top);
 					}
 					else
 					{
 						imageList.Draw(ea.Graphics, bounds.Left + 3 + indent, bounds.Top,item.ImageIndex);
-						ea.Graphics.DrawString(item.Text, ea.Font, new SolidBrush(ea.ForeColor), bounds.Left + 3 + size.Width + indent,bounds.Top);
+						ea.Graphics.DrawString(item.Text, ea.Font, brush, bounds.Left + 3 + size.Width + indent,bounds.Top);
 					}
 				}
 				else
 				{
-					ea.Graphics.DrawString(item.Text, ea.Font, new SolidBrush(ea.ForeColor), bounds.Left , bounds.Top);
+					ea.Graphics.DrawString(item.Text, ea.Font, brush, bounds.Left , bounds.Top);
 				}
+				brush.Dispose();
 
 				base.OnDrawItem (ea);
 			}

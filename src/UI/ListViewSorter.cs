@@ -114,7 +114,10 @@ namespace PowerRenamer.UI
 
 			//`the requested column is not sortable dude!
 			if(columns[column].type==ListViewCompareType.None)
+			{
+				if(form!=null)form.Cursor=Cursors.Default;
 				return;
+			}
 
 			//get the current highest sortIndex
 			int highSortIndex=0;
@@ -349,11 +352,7 @@ namespace PowerRenamer.UI
 				case ListViewCompareType.Integer:
 					return Convert.ToInt32(item1) - Convert.ToInt32(item2);
 				case ListViewCompareType.Float:
-					// Float never returns 0, so equal values count as less and later keys are not
-					// consulted.
-					if((Convert.ToDouble(item1) - Convert.ToDouble(item2))>0)
-						return 1;
-					return -1;
+					return Convert.ToDouble(item1).CompareTo(Convert.ToDouble(item2));
 				case ListViewCompareType.Date:
 					// Parses with the current culture, matching the short date and time text
 					// written by the list.

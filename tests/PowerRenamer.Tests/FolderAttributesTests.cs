@@ -65,6 +65,15 @@ namespace PowerRenamer.Tests
 				Assert.True((File.GetAttributes(Path.Combine(root, "sub", "deep.txt")) & FileAttributes.ReadOnly) != 0);
 				Assert.True((File.GetAttributes(Path.Combine(root, "top.txt")) & FileAttributes.ReadOnly) != 0);
 				Assert.True((File.GetAttributes(Path.Combine(root, "sub")) & FileAttributes.ReadOnly) == 0);
+
+				// A recreated list keeps one set of columns.
+				int columns = list.Columns.Count;
+				typeof(Control).GetMethod("RecreateHandle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, null);
+				Assert.Equal(columns, list.Columns.Count);
+
+				// A folder that cannot be read is reported, not thrown.
+				System.Diagnostics.Process.Start("ln", "-s " + root + " " + Path.Combine(root, "sub", "loop")).WaitForExit();
+				Assert.NotEqual("", Ui.Answer("OK", () => Ui.Find<Button>(form, "buttonOK").PerformClick()));
 			}
 		}
 

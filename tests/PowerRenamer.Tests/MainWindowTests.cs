@@ -162,6 +162,8 @@ namespace PowerRenamer.Tests
 				CheckedListBox types2 = Ui.Find<CheckedListBox>(form, "fileTypesList2");
 				types2.SetItemChecked(types2.Items.IndexOf(".txt"), true);
 				Type(form, "changeExtensionsTo", "md");
+				// The dot put in front leaves the caret after what was typed.
+				Assert.Equal(3, Ui.Find<TextBox>(form, "changeExtensionsTo").SelectionStart);
 				Preview(form);
 				Assert.Equal(new[] { "aXa.md", "b.mp3", "song one.md" }, NewNames(form));
 				Assert.Contains("2 extensions changed", Status(form));
@@ -249,6 +251,24 @@ namespace PowerRenamer.Tests
 		}
 
 		[Fact]
+		public void UndoKeepsAFileItCannotNameBack()
+		{
+			string folder = Ui.NewFolder("a.txt");
+			using (Form1 form = Ui.StartMainWindow(folder))
+			{
+				TickAll(form);
+				Check(form, "checkBoxAppend", true);
+				Type(form, "appendEnd", "2");
+				Preview(form);
+				Ui.Answer("Yes", () => Ui.Find<Button>(form, "buttonRename").PerformClick());
+				File.WriteAllText(Path.Combine(folder, "a.txt"), "new");
+				string asked = Ui.Answer("OK", () => Ui.Find<Button>(form, "buttonUndo").PerformClick());
+				Assert.Contains("Errors ocurred", asked);
+				Assert.Equal("a.txt", File.ReadAllText(Path.Combine(folder, "RenameTemp", "a2.txt")));
+			}
+		}
+
+		[Fact]
 		public void UndoAfterCopyToAnotherFolderOffersToDeleteTheCopies()
 		{
 			string folder = Ui.NewFolder("a.txt");
@@ -305,10 +325,14 @@ namespace PowerRenamer.Tests
 				Assert.Equal(folder.Replace('/', '\\'), shown.Replace('/', '\\').TrimEnd('\\'));
 				Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\", browsed);
 
+				Files(form).Items[0].Checked = true;
 				Files(form).Items[1].Checked = true;
 				Check(form, "checkBoxChangeCasing", true);
 				Ui.Find<RadioButton>(form, "radioButtonUpperCase").Checked = true;
 				Preview(form);
+				// A name that starts with a dot keeps it.
+				Assert.Equal(new[] { ".hidden", "A.txt" }, NewNames(form));
+				Files(form).Items[0].Checked = false;
 				Ui.Answer("Yes", () => Ui.Find<Button>(form, "buttonRename").PerformClick());
 				Assert.Equal("a.txt", File.ReadAllText(Path.Combine(target, "A.txt")));
 				Assert.False(File.Exists(Path.Combine(folder, "a.txt")));
@@ -384,21 +408,25 @@ namespace PowerRenamer.Tests
 			string folder = Ui.NewFolder("plain.txt");
 			Ui.WriteTaggedMp3(Path.Combine(folder, "x.mp3"), "Song", "Band", "Album", 7);
 			Ui.WriteTaggedMp3(Path.Combine(folder, "y.dat"), "Other", "Group", "Album", 12);
+			Ui.WriteTaggedMp3(Path.Combine(folder, "tune"), "Tune", "Tuner", "Album", 5);
+			Ui.WriteV24TaggedMp3(Path.Combine(folder, "v4.mp3"), "V4 Song", "V4 Band", "3");
 			using (Form1 form = Ui.StartMainWindow(folder))
 			{
 				Check(form, "checkBoxChangeExtToMP3", true);
 				Check(form, "autoPreview", false);
 				Ui.Find<TabControl>(form, "tabControl").SelectedTab = Ui.Find<TabPage>(form, "tabMP3Rename");
 				Ui.Find<Button>(form, "buttonMP3Scan").PerformClick();
-				Assert.Equal(new[] { "x.mp3", "y.dat" }, Files(form).CheckedItems.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+				Assert.Equal(new[] { "tune", "v4.mp3", "x.mp3", "y.dat" }, Files(form).CheckedItems.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
 				CheckedListBox types2 = Ui.Find<CheckedListBox>(form, "fileTypesList2");
-				Assert.Equal(new[] { ".dat" }, types2.CheckedItems.Cast<string>());
+				Assert.Equal(new[] { "(none)", ".dat" }, types2.CheckedItems.Cast<string>());
 				Assert.Equal(".mp3", Ui.Find<TextBox>(form, "changeExtensionsTo").Text);
 
 				Check(form, "checkBoxRenameMP3s", true);
 				Ui.Find<ComboBox>(form, "MP3NameFormat").Text = "track - artist - title";
 				Preview(form);
-				Assert.Equal(new[] { "plain.txt", "07 - Band - Song.mp3", "12 - Group - Other.mp3" }, NewNames(form));
+				Assert.Equal(new[] { "plain.txt", "05 - Tuner - Tune.mp3", "03 - V4 Band - V4 Song.mp3", "07 - Band - Song.mp3", "12 - Group - Other.mp3" }, NewNames(form));
+				// A comment frame gives its text alone.
+				Assert.Equal("First note", ID3Reader.GetFileInfo(Path.Combine(folder, "v4.mp3")).Comment);
 			}
 		}
 
@@ -504,6 +532,25 @@ namespace PowerRenamer.Tests
 
 			form.Close();
 			Assert.Equal("False", Ui.Settings().GetValue("ShowTips"));
+		}
+
+		[Fact]
+		public void CheckedMenuItemsShowTheirMark()
+		{
+			ContextMenu menu = new ContextMenu();
+			TelvidexMenuItem item = new TelvidexMenuItem("Option");
+			menu.MenuItems.Add(item);
+			Func<bool, string> draw = delegate(bool ticked)
+			{
+				item.Checked = ticked;
+				using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(160, 24))
+				{
+					using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(picture))
+						Ui.Raise(item, "OnDrawItem", new DrawItemEventArgs(g, System.Drawing.SystemFonts.MenuFont, new System.Drawing.Rectangle(0, 0, 160, 24), 0, DrawItemState.None));
+					return string.Join(",", Enumerable.Range(0, 24 * 24).Select(i => picture.GetPixel(i % 24, i / 24).ToArgb()));
+				}
+			};
+			Assert.NotEqual(draw(false), draw(true));
 		}
 
 		[Fact]

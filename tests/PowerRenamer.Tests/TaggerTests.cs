@@ -288,6 +288,7 @@ namespace PowerRenamer.Tests
 		{
 			string folder = Ui.NewFolder();
 			File.WriteAllBytes(Path.Combine(folder, "Artist_Title - Track 07.mp3"), new byte[300]);
+			File.WriteAllBytes(Path.Combine(folder, "Band - Song.mp3"), new byte[300]);
 			using (MP3TaggerForm tagger = Ui.StartTagger(folder))
 			{
 				Type(tagger, "textBoxSeparators", "_-");
@@ -302,6 +303,11 @@ namespace PowerRenamer.Tests
 				Type(tagger, "textBoxReplaceArtistWith", "X");
 				Tick(tagger, 0);
 				Assert.Equal("Xst|Title||1999|7||" + new string('c', 28), Row(tagger, 0));
+
+				// The empty pieces between a space and a dash are all dropped.
+				Type(tagger, "textBoxSeparators", " -_");
+				Tick(tagger, 1);
+				Assert.StartsWith("Band|Song|", Row(tagger, 1));
 			}
 		}
 
@@ -353,7 +359,8 @@ namespace PowerRenamer.Tests
 			tagger.Bounds = new System.Drawing.Rectangle(20, 30, 820, 560);
 			Ui.Pump(50);
 			tagger.Close();
-			Assert.Equal("False", settings.GetValue("ShowTips"));
+			// Read again: under Mono a key another part has closed no longer reads its values.
+			Assert.Equal("False", Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\PowerRenamer\MP3Tagger\").GetValue("ShowTips"));
 			using (MP3TaggerForm again = new MP3TaggerForm())
 			{
 				again.Show();

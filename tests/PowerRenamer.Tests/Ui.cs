@@ -80,6 +80,27 @@ namespace PowerRenamer.Tests
 			File.WriteAllBytes(path, header.Concat(frames).Concat(new byte[400]).ToArray());
 		}
 
+		/// <summary>
+		/// An MP3 file that starts with an ID3v2.4 tag with an extended header: a 200-byte
+		/// picture frame, the title, two comments (the first reads "First note"), the artist and
+		/// the track; no padding, then sound bytes that are not zero.
+		/// </summary>
+		public static void WriteV24TaggedMp3(string path, string title, string artist, string track)
+		{
+			System.Collections.Generic.List<byte> frames = new System.Collections.Generic.List<byte>();
+			foreach (string[] frame in new[] { new[] { "APIC", "\0image/png\0\u0003\0" + new string('p', 187) }, new[] { "TIT2", "\0" + title },
+				new[] { "COMM", "\0eng\0First note" }, new[] { "COMM", "\0eng\0Second note" }, new[] { "TPE1", "\0" + artist }, new[] { "TRCK", "\0" + track } })
+			{
+				byte[] data = System.Text.Encoding.ASCII.GetBytes(frame[1]);
+				frames.AddRange(System.Text.Encoding.ASCII.GetBytes(frame[0]));
+				frames.AddRange(new byte[] { 0, 0, (byte)(data.Length >> 7), (byte)(data.Length & 0x7F), 0, 0 });
+				frames.AddRange(data);
+			}
+			frames.InsertRange(0, new byte[] { 0, 0, 0, 6, 1, 0 });
+			byte[] header = { (byte)'I', (byte)'D', (byte)'3', 4, 0, 0x40, 0, 0, (byte)(frames.Count >> 7), (byte)(frames.Count & 0x7F) };
+			File.WriteAllBytes(path, header.Concat(frames).Concat(Enumerable.Repeat((byte)0xFF, 400)).ToArray());
+		}
+
 		public static MP3TaggerForm StartTagger(string folder)
 		{
 			Settings();
