@@ -68,14 +68,7 @@ namespace PowerRenamer.Tests
 		/// </summary>
 		public static void WriteV2TaggedMp3(string path, string title, string artist)
 		{
-			System.Collections.Generic.List<byte> frames = new System.Collections.Generic.List<byte>();
-			foreach (string[] frame in new[] { new[] { "TIT2", title }, new[] { "TPE1", artist }, new[] { "TYER", "2003" } })
-			{
-				byte[] data = System.Text.Encoding.ASCII.GetBytes("\0" + frame[1]);
-				frames.AddRange(System.Text.Encoding.ASCII.GetBytes(frame[0]));
-				frames.AddRange(new byte[] { 0, 0, 0, (byte)data.Length, 0, 0 });
-				frames.AddRange(data);
-			}
+			System.Collections.Generic.List<byte> frames = Frames(8, new[] { "TIT2", "\0" + title }, new[] { "TPE1", "\0" + artist }, new[] { "TYER", "\02003" });
 			byte[] header = { (byte)'I', (byte)'D', (byte)'3', 3, 0, 0, 0, 0, 0, (byte)frames.Count };
 			File.WriteAllBytes(path, header.Concat(frames).Concat(new byte[400]).ToArray());
 		}
@@ -87,18 +80,28 @@ namespace PowerRenamer.Tests
 		/// </summary>
 		public static void WriteV24TaggedMp3(string path, string title, string artist, string track)
 		{
-			System.Collections.Generic.List<byte> frames = new System.Collections.Generic.List<byte>();
-			foreach (string[] frame in new[] { new[] { "APIC", "\0image/png\0\u0003\0" + new string('p', 187) }, new[] { "TIT2", "\0" + title },
-				new[] { "COMM", "\0eng\0First note" }, new[] { "COMM", "\0eng\0Second note" }, new[] { "TPE1", "\0" + artist }, new[] { "TRCK", "\0" + track } })
-			{
-				byte[] data = System.Text.Encoding.ASCII.GetBytes(frame[1]);
-				frames.AddRange(System.Text.Encoding.ASCII.GetBytes(frame[0]));
-				frames.AddRange(new byte[] { 0, 0, (byte)(data.Length >> 7), (byte)(data.Length & 0x7F), 0, 0 });
-				frames.AddRange(data);
-			}
+			System.Collections.Generic.List<byte> frames = Frames(7, new[] { "APIC", "\0image/png\0\u0003\0" + new string('p', 187) }, new[] { "TIT2", "\0" + title },
+				new[] { "COMM", "\0eng\0First note" }, new[] { "COMM", "\0eng\0Second note" }, new[] { "TPE1", "\0" + artist }, new[] { "TRCK", "\0" + track });
 			frames.InsertRange(0, new byte[] { 0, 0, 0, 6, 1, 0 });
 			byte[] header = { (byte)'I', (byte)'D', (byte)'3', 4, 0, 0x40, 0, 0, (byte)(frames.Count >> 7), (byte)(frames.Count & 0x7F) };
 			File.WriteAllBytes(path, header.Concat(frames).Concat(Enumerable.Repeat((byte)0xFF, 400)).ToArray());
+		}
+
+		/// <summary>
+		/// ID3v2 frames of ID and data, each size written in groups of bits per byte: 8 for
+		/// ID3v2.3, 7 (sync-safe) for ID3v2.4.
+		/// </summary>
+		static System.Collections.Generic.List<byte> Frames(int bits, params string[][] frames)
+		{
+			System.Collections.Generic.List<byte> bytes = new System.Collections.Generic.List<byte>();
+			foreach (string[] frame in frames)
+			{
+				byte[] data = System.Text.Encoding.ASCII.GetBytes(frame[1]);
+				bytes.AddRange(System.Text.Encoding.ASCII.GetBytes(frame[0]));
+				bytes.AddRange(new byte[] { 0, 0, (byte)(data.Length >> bits), (byte)(data.Length & ((1 << bits) - 1)), 0, 0 });
+				bytes.AddRange(data);
+			}
+			return bytes;
 		}
 
 		public static MP3TaggerForm StartTagger(string folder)
