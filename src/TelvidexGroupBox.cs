@@ -40,18 +40,18 @@ namespace PowerRenamer
 			
 			// The line sits half a font height below the top, so it runs through the middle of the
 			// title text.
-			Point left = new Point(ClientRectangle.Left, checked(ClientRectangle.Top + (int)(Font.Height / 2f)));
-			Point right = new Point(ClientRectangle.Right, checked(ClientRectangle.Top + (int)(Font.Height / 2f)));
+			Point left = new Point(ClientRectangle.Left, ClientRectangle.Top + (int)(Font.Height / 2f));
+			Point right = new Point(ClientRectangle.Right, ClientRectangle.Top + (int)(Font.Height / 2f));
 			
 			// Left-to-right titles push the line's start past the measured title width;
 			// right-to-left titles pull its end in from the right edge.
 			if (RightToLeft != RightToLeft.Yes)
 			{
-				left.X = checked(left.X + (int)TextRect.Width);
+				left.X = left.X + (int)TextRect.Width;
 			}
 			else
 			{
-				right.X = checked(right.X - (int)TextRect.Width);
+				right.X = right.X - (int)TextRect.Width;
 			}
 			
 			// Flat draws one dark line, Popup draws none, and other styles add a light line

@@ -10,12 +10,12 @@ namespace PowerRenamer
 		/// Static initialisers run in text order, so this must stay above STRIPE_WIDTH. A 16 px
 		/// small icon gives 21 here and a 26 px stripe.
 		/// </summary>
-		private static int iconSize = checked(SystemInformation.SmallIconSize.Width + 5);
+		private static int iconSize = SystemInformation.SmallIconSize.Width + 5;
 		private static bool doColorUpdate = false;
 		private TelvidexTheme TelvidexTheme;
 
 		private static int BITMAP_SIZE = 16;
-		private static int STRIPE_WIDTH = checked(iconSize + 5);
+		private static int STRIPE_WIDTH = iconSize + 5;
 		/// <summary>
 		/// Shared by all items and holding the last measured height; separators return before
 		/// setting it. It is used to centre icons vertically.
@@ -194,7 +194,7 @@ namespace PowerRenamer
 				// Key codes 0x70–0x7B are F1–F12. For example, 0x74 gives "F5".
 				if (lowbyte >= 0x70 && lowbyte <= 0x7b)
 				{
-					keyCode = keyCode + "F" + checked(lowbyte - 0x70 + 1).ToString();
+					keyCode = keyCode + "F" + (lowbyte - 0x70 + 1).ToString();
 				}
 				else if ((Keys)lowbyte == Keys.Delete)
 				{
@@ -204,7 +204,7 @@ namespace PowerRenamer
 				{
 					// Other key codes are cast straight to a character, which yields the letter or
 					// digit for A–Z and 0–9.
-					keyCode = keyCode + checked((char)lowbyte);
+					keyCode = keyCode + (char)lowbyte;
 				}
 
 				// Recomputed on every measure, so a value set through ShortcutText is replaced
@@ -230,17 +230,17 @@ namespace PowerRenamer
 				shortcuttext2 = "";
 			}
 
-			int textWidth = checked((int)e.Graphics.MeasureString(Text + shortcuttext2, SystemInformation.MenuFont).Width);
+			int textWidth = (int)e.Graphics.MeasureString(Text + shortcuttext2, SystemInformation.MenuFont).Width;
 			int margin = 4;
-			e.ItemHeight = checked(SystemInformation.MenuHeight + margin);
+			e.ItemHeight = SystemInformation.MenuHeight + margin;
 
 			if (toplevel)
 			{
-				e.ItemWidth = checked(textWidth - 5);
+				e.ItemWidth = textWidth - 5;
 			}
 			else
 			{
-				e.ItemWidth = Math.Max(160, checked(textWidth + 50));
+				e.ItemWidth = Math.Max(160, textWidth + 50);
 			}
 
 			itemHeight = e.ItemHeight;
@@ -262,7 +262,7 @@ namespace PowerRenamer
 			Rectangle bounds = e.Bounds;
 			bool selected = (e.State & DrawItemState.Selected) > 0;
 			bool toplevel = Parent == Parent.GetMainMenu();
-			bool hasicon = !(Icon == null);
+			bool hasicon = Icon != null;
 			bool enabled = Enabled;
 
 			DrawBackground(g, bounds, e.State, toplevel, hasicon, enabled);
@@ -293,20 +293,17 @@ namespace PowerRenamer
 		{
 			// A 16 px glyph in a 26 px stripe is inset (26 − 16) / 2 = 5 px. The border rectangle
 			// sits one pixel outside the glyph.
-			int y = checked(bounds.Top + (itemHeight - BITMAP_SIZE) / 2);
-			int x = checked(bounds.Left + (STRIPE_WIDTH - BITMAP_SIZE) / 2);
+			int y = bounds.Top + (itemHeight - BITMAP_SIZE) / 2;
+			int x = bounds.Left + (STRIPE_WIDTH - BITMAP_SIZE) / 2;
 
 			ControlPaint.DrawMenuGlyph(g, new Rectangle(x, y, BITMAP_SIZE, BITMAP_SIZE), MenuGlyph.Checkmark);
-			checked
-			{
-				g.DrawRectangle (new Pen (TelvidexTheme.BorderColor), x - 1, y - 1, BITMAP_SIZE + 1, BITMAP_SIZE + 1);
-			}
+			g.DrawRectangle (new Pen (TelvidexTheme.BorderColor), x - 1, y - 1, BITMAP_SIZE + 1, BITMAP_SIZE + 1);
 		}
 
 		public void DrawIcon(Graphics g, Image icon, Rectangle bounds, bool selected, bool enabled, bool ischecked, bool radiocheck)
 		{
-			int y = checked(bounds.Top + (itemHeight - BITMAP_SIZE) / 2);
-			int x = checked(bounds.Left + (STRIPE_WIDTH - BITMAP_SIZE) / 2);
+			int y = bounds.Top + (itemHeight - BITMAP_SIZE) / 2;
+			int x = bounds.Left + (STRIPE_WIDTH - BITMAP_SIZE) / 2;
 
 			if (enabled)
 			{
@@ -315,7 +312,7 @@ namespace PowerRenamer
 				{
 					if (ischecked)
 					{
-						g.DrawImage(icon, checked(x + 1), y);
+						g.DrawImage(icon, x + 1, y);
 					}
 				}
 				else
@@ -324,29 +321,26 @@ namespace PowerRenamer
 					// up, giving a raised look.
 					if (selected)
 					{
-						ControlPaint.DrawImageDisabled(g, icon, checked(x + 1), y, Color.Black);
-						g.DrawImage(icon, x, checked(y - 1));
+						ControlPaint.DrawImageDisabled(g, icon, x + 1, y, Color.Black);
+						g.DrawImage(icon, x, y - 1);
 					}
 					else
 					{
-						g.DrawImage(icon, checked(x + 1), y);
+						g.DrawImage(icon, x + 1, y);
 					}
 				}
 			}
 			else
 			{
-				ControlPaint.DrawImageDisabled(g, icon, checked(x + 1), y, SystemColors.HighlightText);
+				ControlPaint.DrawImageDisabled(g, icon, x + 1, y, SystemColors.HighlightText);
 			}
 		}
 
 		public void DrawSeparator(Graphics g, Rectangle bounds)
 		{
-			int halfHeight = checked((bounds.Y + (bounds.Height / 2)));
-			checked
-			{
-				// The line starts past the icon stripe and stops 2 px short of the right edge.
-				g.DrawLine(new Pen(SystemColors.ControlDark), bounds.X + iconSize + 7, halfHeight, bounds.X + bounds.Width - 2, halfHeight);
-			}
+			int halfHeight = bounds.Y + bounds.Height / 2;
+			// The line starts past the icon stripe and stops 2 px short of the right edge.
+			g.DrawLine(new Pen(SystemColors.ControlDark), bounds.X + iconSize + 7, halfHeight, bounds.X + bounds.Width - 2, halfHeight);
 		}
 
 		public void DrawBackground(Graphics g, Rectangle bounds, DrawItemState state, bool toplevel, bool hasicon, bool enabled)
@@ -354,7 +348,7 @@ namespace PowerRenamer
 			bool selected = (state & DrawItemState.Selected) > 0;
 			// The right and bottom edges are pulled in so the outline stays inside the item
 			// bounds.
-			Point[] 	pa = checked (TelvidexTheme.CreateRoundedButton (bounds.X, bounds.Y, bounds.X + bounds.Width - 2, bounds.Y + bounds.Height - 1));
+			Point[] pa = TelvidexTheme.CreateRoundedButton(bounds.X, bounds.Y, bounds.X + bounds.Width - 2, bounds.Y + bounds.Height - 1);
 
 			if (selected || ((state & DrawItemState.HotLight) > 0))
 			{
@@ -362,7 +356,7 @@ namespace PowerRenamer
 				{
 					g.FillRectangle(new SolidBrush(TelvidexTheme.StripeColor), bounds);
 					// The bottom side is left undrawn on a selected menu-bar item.
-					ControlPaint.DrawBorder3D(g, bounds.Left, bounds.Top, checked(bounds.Width - 1), bounds.Height, Border3DStyle.Flat, Border3DSide.Left | Border3DSide.Top | Border3DSide.Right);
+					ControlPaint.DrawBorder3D(g, bounds.Left, bounds.Top, bounds.Width - 1, bounds.Height, Border3DStyle.Flat, Border3DSide.Left | Border3DSide.Top | Border3DSide.Right);
 				} 
 				else 
 				{
@@ -380,8 +374,8 @@ namespace PowerRenamer
 						// A disabled highlighted item is painted like an unselected drop-down
 						// item: stripe colour first, then background to the right of the stripe.
 						g.FillRectangle(new SolidBrush(TelvidexTheme.StripeColor), bounds);
-						bounds.X = checked(bounds.X + STRIPE_WIDTH);
-						bounds.Width = checked(bounds.Width - STRIPE_WIDTH);
+						bounds.X = bounds.X + STRIPE_WIDTH;
+						bounds.Width = bounds.Width - STRIPE_WIDTH;
 						g.FillRectangle(new SolidBrush(TelvidexTheme.BackgroundColor), bounds);
 					}
 				}
@@ -391,8 +385,8 @@ namespace PowerRenamer
 				if (toplevel == false) 
 				{
 					g.FillRectangle(new SolidBrush(TelvidexTheme.StripeColor), bounds);
-					bounds.X = checked(bounds.X + STRIPE_WIDTH);
-					bounds.Width = checked(bounds.Width - STRIPE_WIDTH);
+					bounds.X = bounds.X + STRIPE_WIDTH;
+					bounds.Width = bounds.Width - STRIPE_WIDTH;
 					g.FillRectangle(new SolidBrush(TelvidexTheme.BackgroundColor), bounds);
 				}
 				else
@@ -419,15 +413,15 @@ namespace PowerRenamer
 				}
 			}
 
-			int textwidth = checked((int)g.MeasureString(text, SystemInformation.MenuFont).Width);
-			int x = toplevel ? checked(bounds.Left + ((bounds.Width - textwidth) / 2)) : checked(bounds.Left + iconSize + 10);
+			int textwidth = (int)g.MeasureString(text, SystemInformation.MenuFont).Width;
+			int x = toplevel ? bounds.Left + (bounds.Width - textwidth) / 2 : bounds.Left + iconSize + 10;
 			int margin = 4;
 
 			if (toplevel) 
 			{
 				margin = 2;
 			}
-			int y = checked(bounds.Top + margin);
+			int y = bounds.Top + margin;
 
 			Brush textBrush = null;
 
@@ -447,10 +441,7 @@ namespace PowerRenamer
 				// Right-to-left layout makes the shortcut end at Width − 10, aligning shortcuts on
 				// the right.
 				singleline.FormatFlags = singleline.FormatFlags | StringFormatFlags.DirectionRightToLeft;
-				checked
-				{
-					g.DrawString (shortcut, SystemInformation.MenuFont, textBrush, bounds.Width - 10, bounds.Top + margin, singleline);
-				}
+				g.DrawString (shortcut, SystemInformation.MenuFont, textBrush, bounds.Width - 10, bounds.Top + margin, singleline);
 			}
 		}
 	}

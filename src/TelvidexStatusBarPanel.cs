@@ -22,7 +22,7 @@ namespace PowerRenamer
 			Graphics g = e.Graphics;
 			g.SmoothingMode = SmoothingMode.HighQuality;
 			// Right and bottom are reduced by one so the outline fits inside the panel bounds.
-			Point[] pa = CreatePolygon(e.Bounds.X, e.Bounds.Y, checked(e.Bounds.X + e.Bounds.Width - 1), checked(e.Bounds.Y + e.Bounds.Height - 1));
+			Point[] pa = CreatePolygon(e.Bounds.X, e.Bounds.Y, e.Bounds.X + e.Bounds.Width - 1, e.Bounds.Y + e.Bounds.Height - 1);
 			g.FillPolygon(SystemBrushes.Control, pa);
 			g.DrawPolygon(SystemPens.ControlDark, pa);
 		}
@@ -51,7 +51,7 @@ namespace PowerRenamer
 			// Text starts 5 px in, ends 2 px short of the right edge and is centred vertically at
 			// the font height. For example, a 22 px panel with a 13 px font gives an offset of
 			// (22 − 13) / 2 = 4 and a height of 13.
-			RectangleF tRect = new RectangleF(checked(drawEventArgs.Bounds.X + 5), checked(drawEventArgs.Bounds.Y + (drawEventArgs.Bounds.Height - drawEventArgs.Font.Height) / 2), checked(drawEventArgs.Bounds.Width - 7), (float)checked(drawEventArgs.Bounds.Height - (drawEventArgs.Bounds.Height - drawEventArgs.Font.Height)));
+			RectangleF tRect = new RectangleF(drawEventArgs.Bounds.X + 5, drawEventArgs.Bounds.Y + (drawEventArgs.Bounds.Height - drawEventArgs.Font.Height) / 2, drawEventArgs.Bounds.Width - 7, drawEventArgs.Font.Height);
 			g.DrawString(Text, drawEventArgs.Font, SystemBrushes.ControlText, tRect, sFormat);
 		}
 

@@ -63,11 +63,11 @@ namespace PowerRenamer
 		/// <summary>
 		/// Mixes alpha/255 of front with the rest of back, per channel, ignoring both inputs' own
 		/// alpha. For example, front 0, back 255 and alpha 70 give 255 × 185 / 255 = 185. alpha
-		/// must lie in 0–255, or the checked byte casts can throw.
+		/// must lie in 0–255.
 		/// </summary>
 		static Color CalculateColor(Color front, Color back, int alpha)
 		{
-			// Caluclates a color from 2 colors and alpha
+			// Calculates a color from 2 colors and alpha
 			Color frontColor = Color.FromArgb(255, front);
 			Color backColor = Color.FromArgb(255, back);
 			float fr = frontColor.R;
@@ -77,14 +77,11 @@ namespace PowerRenamer
 			float bg = backColor.G;
 			float bb = backColor.B;
 			
-			float nr = (fr * alpha / 255f) + (br * (checked(255 - alpha) / 255f));
-			byte nrb = checked ((byte)nr);
-			float ng = (fg * alpha / 255f) + (bg * (checked(255 - alpha) / 255f));
-			byte ngb = checked ((byte)ng);
-			float nb = (fb * alpha / 255f) + (bb * (checked(255 - alpha) / 255f));
-			byte nbb = checked((byte)nb);
+			float nr = (fr * alpha / 255f) + (br * ((255 - alpha) / 255f));
+			float ng = (fg * alpha / 255f) + (bg * ((255 - alpha) / 255f));
+			float nb = (fb * alpha / 255f) + (bb * ((255 - alpha) / 255f));
 
-			return Color.FromArgb(255, (int)nrb, (int)ngb, (int)nbb);
+			return Color.FromArgb(255, (byte)nr, (byte)ng, (byte)nb);
 		}
 
 		/// <summary>
