@@ -47,7 +47,7 @@ namespace PowerRenamer
 												  "Sonata", "Symphony", "Booty Bass", "Primus", "Porn Groove", 
 												  "Satire", "Slow Jam", "Club", "Tango", "Samba", "Folklore",
 												  "Ballad", "Power Ballad", "Rhythmic Soul", "Freestyle", "Duet",
-												  "Punk Rock", "Drum Solo", "A capella", "Euro-House", "Dance Hall"};;					
+												  "Punk Rock", "Drum Solo", "A capella", "Euro-House", "Dance Hall"};					
 				}
 				return prvGenres;
 			}
@@ -356,15 +356,15 @@ namespace PowerRenamer
 				}
 				else
 				{
-					prvSongTitle = readChars(ref r, 30);
-					prvArtist = readChars(ref r, 30);
-					prvAlbum = readChars(ref r, 30);
-					prvYear = readChars(ref r, 4);
+					prvSongTitle = readChars(r, 30);
+					prvArtist = readChars(r, 30);
+					prvAlbum = readChars(r, 30);
+					prvYear = readChars(r, 4);
 					byte[] tmp = r.ReadBytes(30);
 					// A zero in comment byte 28 marks the ID3v1.1 form, where byte 29 holds the
 					// track number and the comment is only 28 bytes. Without that zero the track
 					// is reported as "0".
-					if(tmp[28] == (byte)0)
+					if(tmp[28] == 0)
 					{
 						prvTrack = tmp[29].ToString();
 						prvComment = encoding.GetString(tmp, 0, 28).Trim('\0', ' ');
@@ -383,34 +383,34 @@ namespace PowerRenamer
 		/// Decodes with the system default code page and drops every NUL character, not only
 		/// trailing padding, before trimming.
 		/// </summary>
-		private string readChars(ref BinaryReader r, int len)
+		private string readChars(BinaryReader r, int len)
 		{
 			Decoder decoder = Encoding.Default.GetDecoder();
 			char[] chars = new char[len];
 			decoder.GetChars(r.ReadBytes(len), 0, len, chars, 0);
-			string buold = "";
+			string build = "";
 			int i;
 			for(i = 0; i < chars.Length; i++)
 			{
 				if(chars[i].ToString() != "\x00") 
 				{
-					buold = buold + chars[i].ToString();
+					build = build + chars[i].ToString();
 				}
 			}
-			buold = buold.Trim();
-			return buold;
+			build = build.Trim();
+			return build;
 		}
 	}//class
 
 	public class ID3v2 : ID3Tag
 	{
-		public const byte MAJORprvVERSION = 4;
-		public const byte MINORprvVERSION = 0;
+		public const byte MAJOR_VERSION = 4;
+		public const byte MINOR_VERSION = 0;
 
-		public const byte FLAGprvUNSYNCHRONISATION = 0x80;
-		public const byte FLAGprvEXTENDEDprvHEADER = 0x40;
-		public const byte FLAGprvEXPERIMENTALprvINDICATOR = 0x20;
-		public const byte FLAGprvFOOTERprvPRESENT = 0x10;
+		public const byte FLAG_UNSYNCHRONISATION = 0x80;
+		public const byte FLAG_EXTENDED_HEADER = 0x40;
+		public const byte FLAG_EXPERIMENTAL_INDICATOR = 0x20;
+		public const byte FLAG_FOOTER_PRESENT = 0x10;
 
 
 		protected byte HeaderFlags;
@@ -537,11 +537,11 @@ namespace PowerRenamer
 			byte[] head = r.ReadBytes(10);
 			if(TAG[0] == head[0] && TAG[1] == head[1] && TAG[2] == head[2])
 			{
-				if(head[3] > MAJORprvVERSION)
+				if(head[3] > MAJOR_VERSION)
 				{
 					throw new IOException("Cannot parse ID3v2." + head[3] + "." + head[4] + " frame.");
 				}
-				else if(head[3] <= MAJORprvVERSION && head[4] > MINORprvVERSION)
+				else if(head[3] <= MAJOR_VERSION && head[4] > MINOR_VERSION)
 				{
 					throw new IOException("Cannot parse ID3v2." + head[3] + "." + head[4] + " frame.");
 				}
@@ -549,7 +549,7 @@ namespace PowerRenamer
 				// The tag size excludes the 10-byte header and is stored in four 7-bit groups.
 				int size = ReadSyncSafe(head, 6);
 
-				if(GetFlag(FLAGprvEXTENDEDprvHEADER))
+				if(GetFlag(FLAG_EXTENDED_HEADER))
 				{
 					byte[] sizearr = r.ReadBytes(4);
 					// ID3v2.4 counts the 4 size bytes in the extended header size, ID3v2.3 does not.
@@ -585,7 +585,7 @@ namespace PowerRenamer
 				}
 				
 				// The footer repeats the header in 10 bytes and holds no frames.
-				if(GetFlag(FLAGprvFOOTERprvPRESENT))
+				if(GetFlag(FLAG_FOOTER_PRESENT))
 				{
 					r.BaseStream.Seek(10, SeekOrigin.Current);
 				}
@@ -688,7 +688,7 @@ namespace PowerRenamer
 			{
 				// The size is a big-endian 32-bit value, bytes 00 00 01 00 giving 256; ID3v2.4
 				// writes it sync-safe, in 7-bit groups, where the same bytes give 128.
-				ssize = ssize << (majorVersion == 4 ? 7 : 8) | (header[i] < 0 ? (header[i] + 256) : header[i]);
+				ssize = ssize << (majorVersion == 4 ? 7 : 8) | header[i];
 			}
 			// A size larger than the rest of the stream is rejected before allocating, so a
 			// corrupt header cannot cause a huge read.
@@ -713,7 +713,7 @@ namespace PowerRenamer
 			// zero.
 			for(int i = 0; i < information.Length; i++)
 			{
-				if(information[i] != (byte)0) //0x00 char
+				if(information[i] != 0) //0x00 char
 				{
 					stripsize++;
 				}
@@ -722,7 +722,7 @@ namespace PowerRenamer
 			stripsize = 0;
 			for(int i = 0; i < information.Length; i++)
 			{
-				if(information[i] != (byte)0) //0x00 char
+				if(information[i] != 0) //0x00 char
 				{
 					strippedInformation[stripsize] = information[i];
 					stripsize++;

@@ -66,23 +66,23 @@ namespace PowerRenamer
 				{
 					fileStream.Seek(-128,SeekOrigin.End);   
 					BinaryReader R = new BinaryReader(fileStream, System.Text.Encoding.ASCII );
-					String entete= readChars(ref R,3);
+					String entete= readChars(R,3);
                     if(entete.ToLower(CultureInfo.InvariantCulture)== "tag")
                     {
                         //Read ID3
-                        info.Title	= readChars(ref R,30);
-                        info.Artist	= readChars(ref R,30);
-                        info.Album	= readChars(ref R,30);
-                        info.Year	= readChars(ref R,4);
-                        info.Comment= readChars(ref R,28);
+                        info.Title	= readChars(R,30);
+                        info.Artist	= readChars(R,30);
+                        info.Album	= readChars(R,30);
+                        info.Year	= readChars(R,4);
+                        info.Comment= readChars(R,28);
                         // This byte is zero in v1.1 tags, where the following byte holds the track
                         // number.
                         R.ReadChars(1);
-                        info.TrackNumber = Convert.ToInt16(R.ReadByte()).ToString();
+                        info.TrackNumber = R.ReadByte().ToString();
                         try 
                         {
                             Genres genres = new Genres();
-                            info.GenreID=(int)Convert.ToInt16(R.ReadByte());
+                            info.GenreID=R.ReadByte();
                             // A genre byte beyond the table raises an exception, which resets the
                             // genre to 0 and empty text.
                             info.Genre = genres.GenreArray[info.GenreID];
@@ -115,7 +115,7 @@ namespace PowerRenamer
 			}
 		}
 
-		private String readChars(ref BinaryReader r,int len) 
+		private String readChars(BinaryReader r,int len) 
 		{
 			System.Text.Decoder d = System.Text.Encoding.Default.GetDecoder();
 			char[] chrs = new char[len];
@@ -155,10 +155,10 @@ namespace PowerRenamer
                         fileStream.Read(b,0,4);
                         // The 7-bit groups are repacked into 8-bit bytes, e.g. bytes 00 00 02 01
                         // give 257.
-                        size[3] = ((int) b[3]) | (((int) b[2] & 0x01) << 7);
-                        size[2] = (((int) b[2]) >> 1 & 0x3f) | (((int) b[1] & 0x03) << 6);
-                        size[1] = (((int) b[1]) >> 2 & 0x1f) | (((int) b[0] & 0x07) << 5);
-                        size[0] = (((int) b[0]) >> 3 & 0x0f);
+                        size[3] = b[3] | ((b[2] & 0x01) << 7);
+                        size[2] = (b[2] >> 1 & 0x3f) | ((b[1] & 0x03) << 6);
+                        size[1] = (b[1] >> 2 & 0x1f) | ((b[0] & 0x07) << 5);
+                        size[0] = b[0] >> 3 & 0x0f;
 
                         UInt64 tag_size=(UInt64)10 + (((UInt64) size[3]) | (((UInt64) size[2]) << 8) | (((UInt64) size[1]) << 16) | (((UInt64) size[0]) << 24));
 
@@ -176,7 +176,7 @@ namespace PowerRenamer
                             s = enc.GetString(b);
                             fileStream.Seek(a+4,0);
                             fileStream.Read(b,0,4);
-                            index = (int) (Convert.ToInt32((b[0] << 24) + ( b[1] << 16) + (b[2] << 8) + b[3]));
+                            index = (b[0] << 24) + (b[1] << 16) + (b[2] << 8) + b[3];
                             // A frame size that is negative or runs past the end of the file stops
                             // the scan.
                             if (index < 0 || index > fileStream.Length - (a + 10))
@@ -423,7 +423,7 @@ namespace PowerRenamer
 				{
 					fileStream.Seek(-128, SeekOrigin.End);        
 					System.IO.BinaryReader R = new System.IO.BinaryReader(fileStream, System.Text.Encoding.ASCII );
-					String entete= readChars(ref R,3);
+					String entete= readChars(R,3);
                     if(entete.ToLower(CultureInfo.InvariantCulture)== "tag")
                     {
                         HasID3V1=true;
