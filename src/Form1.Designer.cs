@@ -20,7 +20,7 @@ namespace PowerRenamer
 			this.menuFile = new TelvidexMenuItem();
 			this.menuFileExit = new TelvidexMenuItem();
 			this.menuTools = new TelvidexMenuItem();
-			this.manuWizard = new TelvidexMenuItem();
+			this.menuWizard = new TelvidexMenuItem();
 			this.menuTagger = new TelvidexMenuItem();
 			this.menuItem7 = new TelvidexMenuItem();
 			this.menuResetOptions = new TelvidexMenuItem();
@@ -300,7 +300,7 @@ namespace PowerRenamer
 			this.menuTools.Icon = null;
 			this.menuTools.Index = 1;
 			this.menuTools.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-				this.manuWizard,
+				this.menuWizard,
 				this.menuTagger,
 				this.menuItem7,
 				this.menuResetOptions,
@@ -316,15 +316,15 @@ namespace PowerRenamer
 			this.menuTools.ShortcutText = "";
 			this.menuTools.Text = "&Tools";
 			// 
-			// manuWizard
+			// menuWizard
 			// 
-			this.manuWizard.Icon = ((System.Drawing.Bitmap)(resources.GetObject("manuWizard.Icon")));
-			this.manuWizard.Index = 0;
-			this.manuWizard.OwnerDraw = true;
-			this.manuWizard.ShortcutText = "";
-			this.manuWizard.Text = "Renaming &Wizard";
-			this.manuWizard.Visible = false;
-			this.manuWizard.Click += new System.EventHandler(this.manuWizard_Click);
+			this.menuWizard.Icon = ((System.Drawing.Bitmap)(resources.GetObject("menuWizard.Icon")));
+			this.menuWizard.Index = 0;
+			this.menuWizard.OwnerDraw = true;
+			this.menuWizard.ShortcutText = "";
+			this.menuWizard.Text = "Renaming &Wizard";
+			this.menuWizard.Visible = false;
+			this.menuWizard.Click += new System.EventHandler(this.menuWizard_Click);
 			// 
 			// menuTagger
 			// 

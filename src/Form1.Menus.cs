@@ -211,7 +211,7 @@ namespace PowerRenamer
 		private void ShowWizard() {
 		}
 
-		private void manuWizard_Click(object sender, System.EventArgs e) {
+		private void menuWizard_Click(object sender, System.EventArgs e) {
 			ShowWizard();
 		}
 

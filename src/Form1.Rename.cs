@@ -317,11 +317,10 @@ namespace PowerRenamer
 							}//end of attributes checked
 
 							//clear the original attributes option to prvent setting the date to the read-only date
-							FileAttributes origAttribs = default(FileAttributes);
 							// The attributes are saved and cleared because a read-only file
 							// rejects changes to its timestamps. They are put back after the dates
 							// are written.
-							origAttribs = thisFile.Attributes;
+							FileAttributes origAttribs = thisFile.Attributes;
 							thisFile.Attributes = FileAttributes.Normal;
 
 							//store this for undo
@@ -765,8 +764,7 @@ namespace PowerRenamer
 							// Dates and attributes are restored by original name in the source
 							// folder, so this runs after the names are rolled back.
 							FileInfo thisFile = new FileInfo(this.undoPath + this.originalFileName[x]);
-							FileAttributes origAttribs = default(FileAttributes);
-							origAttribs = thisFile.Attributes;
+							FileAttributes origAttribs = thisFile.Attributes;
 							// The attributes are cleared first, for the same reason as in
 							// RenameFiles: a read-only file rejects changes to its times.
 							thisFile.Attributes = FileAttributes.Normal;

@@ -330,7 +330,7 @@ namespace PowerRenamer
         private System.Windows.Forms.ToolBarButton sep2;
         private System.Windows.Forms.ToolBarButton toolBarWizard;
         private System.Windows.Forms.ToolBarButton sep1;
-        private TelvidexMenuItem manuWizard;
+        private TelvidexMenuItem menuWizard;
         private TelvidexMenuItem menuItem2;
         private System.Windows.Forms.ToolBarButton toolBarMP3Tagger;
         private System.Windows.Forms.ContextMenu contextMenuFileList;

@@ -380,7 +380,7 @@ namespace PowerRenamer
 					{
 						// artist
 						// fill in from folder
-						ParseTheParseOrder(ref info, section, artistFolderName);
+						ParseTheParseOrder(info, section, artistFolderName);
 					}
 					else
 					{
@@ -388,7 +388,7 @@ namespace PowerRenamer
 						// throwing.
 						if (count <= slicedFileName.Length)
 						{
-							ParseTheParseOrder(ref info, section, slicedFileName[count-1]);
+							ParseTheParseOrder(info, section, slicedFileName[count-1]);
 						}
 					}
 				}
@@ -396,7 +396,7 @@ namespace PowerRenamer
 				{
 					if (count < slicedFileName.Length)
 					{
-						ParseTheParseOrder(ref info, section, slicedFileName[count]);
+						ParseTheParseOrder(info, section, slicedFileName[count]);
 					}
 				}
 				count++;
@@ -703,7 +703,7 @@ namespace PowerRenamer
 		/// Maps a parse-order label to a field. Labels must match the strings in parsingOrderArray
 		/// exactly; an unknown label is ignored. Locked fields keep their value.
 		/// </summary>
-		private void ParseTheParseOrder(ref ID3Info info, string field, string data)
+		private void ParseTheParseOrder(ID3Info info, string field, string data)
 		{
 			// trim off whitespace at end also
 			data = data.Trim();
