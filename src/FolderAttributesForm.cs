@@ -747,9 +747,8 @@ namespace PowerRenamer
 		/// </summary>
 		private FileAttributes CreateFolderAttributes()
 		{
-			FileAttributes attributes = (FileAttributes)0;
-			// Directory is the base value, so the zero from the line above is always overwritten.
-			attributes = FileAttributes.Directory;
+			// Directory is the base value, and checked flags are ORed onto it.
+			FileAttributes attributes = FileAttributes.Directory;
 			if(readOnly.Checked)
 				attributes = attributes | FileAttributes.ReadOnly;
 			if(archive.Checked)
@@ -769,9 +768,8 @@ namespace PowerRenamer
 
 		private FileAttributes CreateFileAttributes()
 		{
-			FileAttributes attributes = (FileAttributes)0;
 			// Normal is the base value, and checked flags are ORed onto it.
-			attributes = FileAttributes.Normal;
+			FileAttributes attributes = FileAttributes.Normal;
 			if(readOnly.Checked)
 				attributes = attributes | FileAttributes.ReadOnly;
 			if(archive.Checked)

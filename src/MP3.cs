@@ -266,10 +266,9 @@ namespace PowerRenamer
 			{
 				return("Error - Could not find the file: " + filename);
 			}
-			System.IO.FileAttributes fileAttr=(System.IO.FileAttributes)0;
 			// Get original file attributes
 			System.IO.FileInfo fi = new System.IO.FileInfo(filename);
-			fileAttr = fi.Attributes;
+			System.IO.FileAttributes fileAttr = fi.Attributes;
 			// Attributes are cleared so read-only files can be written, and restored after the
 			// write, whether it succeeded or not.
 			fi.Attributes=System.IO.FileAttributes.Normal;

@@ -211,11 +211,11 @@ namespace PowerRenamer.UI
 
 				for(int tLoop=0;tLoop<listView.Columns.Count;tLoop++)
 				{
-					if( ((IntPtr)SendMessage2(
-						(IntPtr) hWnd,
-						(int) HDM_GETITEM,
+					if( SendMessage2(
+						hWnd,
+						HDM_GETITEM,
 						new IntPtr( tLoop ),
-						hdi)).ToInt32()>0 )
+						hdi).ToInt32()>0 )
 					{
 						hdi.pszText=listView.Columns[tLoop].Text;
 						hdi.mask=HDI_FORMAT | HDI_TEXT | HDI_BITMAP;
