@@ -168,7 +168,6 @@ namespace PowerRenamer
 					info = (ID3Info)item.Tag;
 					if (info.OK && info.HasBeenChecked)
 					{
-						MP3 mp3 = new MP3();
 						string justName = item.Text;
 						string leftPart = treeView.GetSelectedNodePath() + "\\";
 
@@ -858,7 +857,6 @@ namespace PowerRenamer
 				editForm.fileName.Text = filepath + fileName;
 				editForm.ShowDialog();
 
-				MP3 mp3 = new MP3();
 				ID3Info info = new ID3Info();
 				ID3Tag tag = ID3Reader.GetFileInfo(filepath + fileName);
 				info.Album = tag.Album;
@@ -885,7 +883,7 @@ namespace PowerRenamer
 			// get the selected item
 			if (listView.SelectedItems.Count > 0)
 			{
-				ListViewItem item = (ListViewItem)listView.Items[listView.SelectedIndices[0]];
+				ListViewItem item = listView.Items[listView.SelectedIndices[0]];
 				string path = treeView.GetSelectedNodePath() + "\\";
 				path += item.SubItems[0].Text;
 
